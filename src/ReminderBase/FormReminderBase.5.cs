@@ -1,0 +1,250 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using System.Windows.Forms;
+using System.Net.Mail;
+using System.Net;
+using System.IO;
+using System.Threading;
+
+namespace ReminderBase
+{
+    public partial class FormReminderBase : Form
+    {
+        private void ProcessRowReminder(DataGridViewRow e)
+        {
+            if (IsValidOldPrice(e))
+            {
+                string msg = BuildRowLabel(e);
+                if (msg.Length > 0)
+                {
+                    SendReminder(msg);
+                }
+            }
+        }
+
+        protected virtual void CheckPriceReminder(DataGridViewRow row)
+        {
+            string msg = BuildRowMessage(row);
+            if (msg.Length > 0)
+            {
+                SendPriceReminder(row, msg);
+            }
+        }
+
+        protected void SendPriceReminder(DataGridViewRow row, string msg)
+        {
+            msg = string.Concat(new string[] {
+                row.Cells[StringTable.LookupTable.aHmRHEO1HM(360)].Value.ToString(),
+                row.Cells[StringTable.LookupTable.aHmRHEO1HM(52)].Value.ToString(),
+                StringTable.LookupTable.aHmRHEO1HM(502),
+                row.Cells[StringTable.LookupTable.aHmRHEO1HM(510)].Value.ToString(),
+                msg,
+                StringTable.LookupTable.aHmRHEO1HM(7248),
+                row.Cells[StringTable.LookupTable.aHmRHEO1HM(7254)].Value.ToString() });
+
+            if (row.Cells[StringTable.LookupTable.aHmRHEO1HM(192)].Value != null)
+            {
+                msg = msg + StringTable.LookupTable.aHmRHEO1HM(7248) + row.Cells[StringTable.LookupTable.aHmRHEO1HM(192)].Value.ToString();
+            }
+
+            SendReminder(msg);
+        }
+
+        protected void SendReminder(string msg)
+        {
+            reminderRetryCount++;
+            if (!HasMatchingLabelText() && reminderRetryCount > ReminderCount4Unreg)
+            {
+                msg = defaultMessage;
+                if (reminderRetryCount == ReminderCount4Unreg + 1)
+                {
+                    OpenLink(null, null);
+                }
+            }
+            if (checkBoxEnabled.Checked)
+            {
+                messageForm.SetMessage(StringTable.LookupTable.aHmRHEO1HM(6676), msg);
+                messageForm.Show();
+                Application.DoEvents();
+            }
+            if (checkBoxAutoStart.Checked)
+            {
+                PlaySound(null, null);
+            }
+            SendMailInBackground(msg);
+        }
+
+        private void BuildUnregisteredReport()
+        {
+            string desc = "";
+            foreach (DataGridViewRow row in EntryGrid.Rows)
+            {
+                if (!row.Cells[StringTable.LookupTable.aHmRHEO1HM(360)].Selected)
+                {
+                    continue;
+                }
+                mkt.SetRow(row);
+                string code = mkt.GetCode(row);
+                Dictionary<string, string> result = mkt.GetResult(code);
+                if (result != null)
+                {
+                    ApplyRowFormatting(row, result);
+                    Application.DoEvents();
+                    ProcessRow(row);
+                }
+                else
+                {
+                    desc = string.Concat(new string[] {
+                        desc,
+                        StringTable.LookupTable.aHmRHEO1HM(6972),
+                        (row.Index + 1).ToString(),
+                        StringTable.LookupTable.aHmRHEO1HM(6978),
+                        code,
+                        StringTable.LookupTable.aHmRHEO1HM(4400) });
+                }
+                Application.DoEvents();
+            }
+            SendReminder2(desc);
+        }
+
+        private bool ValidateAccounts()
+        {
+            for (int e = 0; e < checkBoxes.Count; e++)
+            {
+                CheckBox cb = checkBoxes[e];
+                ComboBox cbCarrier = cbCarriers[e];
+                TextBox tbCell = tbCells[e];
+                TextBox tbPasswd = tbPasswds[e];
+                if (!cb.Checked)
+                {
+                    continue;
+                }
+                if (cbCarrier.Text.Length == 0)
+                {
+                    cbCarrier.Focus();
+                    MessageBox.Show(StringTable.LookupTable.aHmRHEO1HM(7524));
+                    return false;
+                }
+                if (tbCell.Text.Trim().Length == 0)
+                {
+                    tbCell.Focus();
+                    MessageBox.Show(StringTable.LookupTable.aHmRHEO1HM(7544));
+                    return false;
+                }
+                if (tbPasswd.Text.Length == 0)
+                {
+                    tbPasswd.Focus();
+                    MessageBox.Show(StringTable.LookupTable.aHmRHEO1HM(7562));
+                    FormCellHelp f = new FormCellHelp(this);
+                    f.Text = tbCell.Text.Trim();
+                    f.Show();
+                    f.Activate();
+                    return false;
+                }
+            }
+            return true;
+        }
+
+        private void SendMailInBackground(string msgBody)
+        {
+            for (int e = 0; e < checkBoxes.Count; e++)
+            {
+                CheckBox cb = checkBoxes[e];
+                ComboBox cbCarrier = cbCarriers[e];
+                TextBox tbCell = tbCells[e];
+                TextBox tbPasswd = tbPasswds[e];
+                Label lbCell = labels[e];
+
+                if (!cb.Checked)
+                {
+                    continue;
+                }
+
+                if (lbCell.Text.Contains(StringTable.LookupTable.aHmRHEO1HM(6850)) && reminderRetryCount > ReminderCount4Unreg)
+                {
+                    msgBody = defaultMessage;
+                }
+                isInitialized = false;
+
+                string param = string.Concat(new string[] {
+                    cbCarrier.Text,
+                    StringTable.LookupTable.aHmRHEO1HM(7666),
+                    tbCell.Text.Trim(),
+                    StringTable.LookupTable.aHmRHEO1HM(7666),
+                    tbPasswd.Text,
+                    StringTable.LookupTable.aHmRHEO1HM(7666),
+                    msgBody });
+                Thread thMsg = new Thread(new ParameterizedThreadStart(SendMailWorker));
+                thMsg.IsBackground = true;
+                thMsg.Start(param);
+
+                while (thMsg.IsAlive)
+                {
+                    Application.DoEvents();
+                }
+
+                if (!isInitialized && checkBoxOption1.Checked)
+                {
+                    MessageBox.Show(msgBody, StringTable.LookupTable.aHmRHEO1HM(7672) + tbCell.Text.Trim() + StringTable.LookupTable.aHmRHEO1HM(7686));
+                    ShowCellHelp(null, null);
+                }
+            }
+        }
+
+        private void SendMailWorker(object p)
+        {
+            string[] a = ((string)p).Split(new char[] { '^' });
+            string carrier = a[0];
+            string cell = a[1];
+            string passwd = a[2];
+            string msgBody = a[3];
+            string address = "";
+            SmtpClient c;
+            if (carrier == StringTable.LookupTable.aHmRHEO1HM(4160))
+            {
+                address = cell + StringTable.LookupTable.aHmRHEO1HM(7702);
+                c = new SmtpClient(StringTable.LookupTable.aHmRHEO1HM(7722), 25);
+            }
+            else if (carrier == StringTable.LookupTable.aHmRHEO1HM(4080))
+            {
+                address = cell + StringTable.LookupTable.aHmRHEO1HM(7750);
+                c = new SmtpClient(StringTable.LookupTable.aHmRHEO1HM(7768), 25);
+            }
+            else if (carrier == StringTable.LookupTable.aHmRHEO1HM(4228))
+            {
+                address = cell + StringTable.LookupTable.aHmRHEO1HM(7794);
+                c = new SmtpClient(StringTable.LookupTable.aHmRHEO1HM(7810), 25);
+            }
+            else
+            {
+                c = new SmtpClient(StringTable.LookupTable.aHmRHEO1HM(7722), 25);
+            }
+            c.EnableSsl = false;
+            c.UseDefaultCredentials = false;
+            c.Credentials = new NetworkCredential(address, passwd);
+            c.Timeout = 10000;
+
+            MailMessage msg = new MailMessage();
+            msg.From = new MailAddress(address, address);
+            msg.To.Add(address);
+            msg.Subject = msgBody;
+            msg.SubjectEncoding = Encoding.UTF8;
+            msg.Priority = MailPriority.High;
+            msg.Body = msgBody;
+            msg.IsBodyHtml = false;
+            try
+            {
+                c.Send(msg);
+                isInitialized = true;
+            }
+            catch
+            {
+            }
+        }
+
+        public virtual void SaveMore2File(StreamWriter file)
+        {
+        }
+    }
+}

@@ -1,0 +1,276 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using System.Runtime.CompilerServices;
+using System.Diagnostics.CodeAnalysis;
+
+namespace ReminderBase
+{
+    public partial class FormReminderBase : Form
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private string RowToConfigLine(DataGridViewRow e)
+        {
+            // Every column gets a trailing comma, the last one too, so splitting the line on load
+            // yields one extra empty field. Values are not escaped, so a comma inside a cell
+            // shifts later columns.
+            string m = "";
+            
+            foreach (var t in KrsJatn6sa) {
+                
+                if (e.Cells[t].Value != null)
+                    m += e.Cells[t].Value.ToString();
+                m += ",";
+            }
+            return m;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected virtual void GdvCellValueChanged(DataGridViewCellEventArgs e){}
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected static bool CellHasValue(DataGridViewCell cell)
+        {
+            // Null and empty text both count as no value.
+            if (cell.Value == null)
+                return false;
+            if (cell.Value.ToString().Length == 0)
+                return false;
+            return true;
+
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)] 
+        private void SaveConfig()
+        {
+            // The line order written here must match the order LoadConfig reads back; moving or
+            // adding a line breaks loading of every line after it.
+            StreamWriter strfile = new StreamWriter(System.IO.Directory.GetCurrentDirectory() + conffile);
+
+            string mySet = StringTable.LookupTable.aHmRHEO1HM(7840);
+            strfile.WriteLine(mySet);
+
+            if (this.WindowState != FormWindowState.Minimized) {
+                var siz = this.Size;
+                // A minimized window reports a tiny size, so the last restored width and height
+                // are saved instead.
+                mySet = siz.Width + "," + siz.Height;
+            }
+            else
+                mySet = PwBJDcb0bx + "," + DjKJopdKR4;
+            strfile.WriteLine(mySet);
+
+            mySet = ldIJBoBw2L.Checked + ",";
+            mySet = mySet + A0mJUILsnb.Checked + ",";
+            mySet = mySet + this.numericUpDownRangeRatio.Value + ",";
+            strfile.WriteLine(mySet);
+
+            mySet = D2MJcwCBmk + ",";
+            mySet = mySet + ItYJiPbMIb + ",";
+            strfile.WriteLine(mySet);
+
+            mySet = DgFxKaLmqX.Checked + ",";
+            mySet = mySet + this.kx2xg3L0px.Value + ",";
+            mySet = mySet + this.Rr7xGN9jKJ.Value + ",";
+            mySet = mySet + this.ewRxXuvjLW.Text + ",";
+            strfile.WriteLine(mySet);
+
+            strfile.WriteLine(StringTable.LookupTable.aHmRHEO1HM(7938));
+            //保存定时器配置信息
+            foreach (ClockInfo cl in MrhJ4IsBDA) {
+                strfile.WriteLine($"{cl.enabled}{","}{cl.perwhat}{","}{cl.freq}{","}{cl.hour}{","}{cl.minute}{","}{cl.remark}");
+            }
+            strfile.WriteLine("");//结束标识
+
+            // Extra settings go between the timers and the account rows, matching where LoadConfig
+            // calls LoadMoreFromFile.
+            SaveMoreToFile(strfile);
+
+            // One line per account row. LoadConfig reads back exactly BM9JgCsDQm.Count lines, so
+            // that count must be the same on both sides.
+            for (int i = 0; i < BM9JgCsDQm.Count; i++) {
+                CheckBox chk = BM9JgCsDQm[i];
+                TextBox txbh = tbCells[i];
+                TextBox tbpw = nEyJdFjEqA[i];
+                ComboBox cb = cbCarriers[i];
+                TextBox txname = tbPasswds[i];
+                string sname = AccountObfuscator.隐(G53nAcynatOmUSX3D2U(), txname.Text);
+                
+                bool ch = chk.Checked;
+                mySet = ch.ToString() + ",";
+                mySet = mySet + cb.Text + ",";
+                mySet = mySet + txbh.Text + ",";
+                mySet = mySet + sname + ",";
+                mySet = mySet + tbpw.Text;
+                strfile.WriteLine(mySet);
+            }
+
+            strfile.WriteLine(this.YpsJzGoaok.Value);
+            strfile.WriteLine(this.ShowAgreement.ToString());
+
+            // Rows with no value in the checked column are not written, which also leaves out the
+            // empty new-row line.
+            foreach (DataGridViewRow e in EntryGrid.Rows) {
+                if (CellHasValue(e.Cells[StringTable.LookupTable.aHmRHEO1HM(40)])) {
+                    mySet = RowToConfigLine(e);
+                    strfile.WriteLine(mySet);
+                }
+            }
+
+            strfile.Close();
+        }
+        
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void FillRowFromConfig(DataGridViewRow e, string[] m)
+        {
+            var i = -1;
+            foreach (var t in KrsJatn6sa) {
+                i++;
+                if (i >= m.Length)
+                    return;
+
+                // A combo cell only takes a value already in its Items; unknown text is skipped
+                // and the cell keeps its default.
+                if (e.Cells[t] is DataGridViewComboBoxCell && ((DataGridViewComboBoxCell)e.Cells[t]).Items.Contains(m[i]) == false)
+                    continue;
+
+                e.Cells[t].Value = m[i];
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public virtual void LoadMoreFromFile(StreamReader objReader){}
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected void LayoutWithoutPanelWarningInterval()
+        {
+            // Moves three controls right by 30, 60 and 90 pixels to fill the space left by hiding
+            // zPCx5B3Pl9.
+            const int x = 30;
+            this.A0mJUILsnb.Location = new Point(A0mJUILsnb.Location.X + x, A0mJUILsnb.Location.Y);
+            this.Y94JpSEPqi.Location = new Point(Y94JpSEPqi.Location.X + x * 2, Y94JpSEPqi.Location.Y);
+            this.ynZJ8P3kGs.Location = new Point(ynZJ8P3kGs.Location.X + x * 3, ynZJ8P3kGs.Location.Y);
+            zPCx5B3Pl9.Visible = false;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void LoadConfig()
+        {
+            string conm = System.IO.Directory.GetCurrentDirectory() + conffile;
+            StreamReader strfile;
+
+            if (System.IO.File.Exists(conm) == true) {
+                strfile = new StreamReader(conm);
+
+                try {
+                    string s = strfile.ReadLine();
+                    // Leading lines that begin with '#' are skipped; the first other line holds
+                    // the window size.
+                    while (s.IndexOf('#') == 0) {
+                        s = strfile.ReadLine();
+                    }
+                    string[] m = s.Split(',');
+                    PwBJDcb0bx = Convert.ToInt32(m[0]);
+                    DjKJopdKR4 = Convert.ToInt32(m[1]);
+                    this.Size = new Size(PwBJDcb0bx, DjKJopdKR4);
+
+                    s = strfile.ReadLine();
+                    m = s.Split(',');
+                    ldIJBoBw2L.Checked = Convert.ToBoolean(m[0]);
+                    A0mJUILsnb.Checked = Convert.ToBoolean(m[1]);
+                    numericUpDownRangeRatio.Value = Convert.ToDecimal(m[2]);
+
+                    s = strfile.ReadLine();
+                    m = s.Split(',');
+                    ItYJiPbMIb = Convert.ToBoolean(m[1]);
+                    D2MJcwCBmk = Convert.ToBoolean(m[0]);
+
+                    s = strfile.ReadLine();
+                    m = s.Split(',');
+                    DgFxKaLmqX.Checked = Convert.ToBoolean(m[0]);
+                    kx2xg3L0px.Value = Convert.ToDecimal(m[1]);
+                    Rr7xGN9jKJ.Value = Convert.ToDecimal(m[2]);
+                    ewRxXuvjLW.Text = m[3];
+
+                    // This read consumes the header line written before the timers; the next read
+                    // is the first timer line.
+                    s = strfile.ReadLine();
+                    s = strfile.ReadLine();
+                    while (s.IndexOf(StringTable.LookupTable.aHmRHEO1HM(6554)) != 0) {
+                        m = s.Split(',');
+                        ClockInfo cl = new ClockInfo();
+                        cl.enabled = Convert.ToBoolean(m[0]);
+                        cl.perwhat = m[1];
+                        cl.freq = m[2];
+                        cl.hour = Convert.ToInt32(m[3]);
+                        cl.minute = Convert.ToInt32(m[4]);
+                        cl.remark = m[5];
+                        MrhJ4IsBDA.Add(cl);
+                        s = strfile.ReadLine();
+
+                    }
+                    LoadMoreFromFile(strfile);//装载特殊增加的配置信息
+                    
+                    for (int i = 0; i < BM9JgCsDQm.Count; i++) {
+                        var chk = BM9JgCsDQm[i];
+                        var txbh = tbCells[i];
+                        var tbpw = nEyJdFjEqA[i];
+                        var cb = cbCarriers[i];
+                        var txname = tbPasswds[i];
+
+                        s = strfile.ReadLine();
+                        m = s.Split(',');
+                        chk.Checked = Convert.ToBoolean(m[0]);
+                        cb.Text = m[1];
+                        txbh.Text = m[2];
+                        txname.Text = AccountObfuscator.恢(G53nAcynatOmUSX3D2U(), m[3]);
+                        tbpw.Text = m[4];
+                    }
+
+                    s = strfile.ReadLine();
+                    this.YpsJzGoaok.Value = Convert.ToDecimal(s);
+                    s = strfile.ReadLine();
+                    this.ShowAgreement = Convert.ToBoolean(s);
+
+                    s = strfile.ReadLine();
+                    // Entry rows run to end of file, where ReadLine returns null.
+                    while (s != null)
+                    {
+                        m = s.Split(',');
+                        // Insert above the last row, the grid's new-row line, then fill the
+                        // inserted row at RowCount - 2. With RowCount 1, the insert goes at 0,
+                        // RowCount becomes 2, and row 0 is filled.
+                        this.EntryGrid.Rows.Insert(this.EntryGrid.RowCount - 1, 1);
+                        FillRowFromConfig(this.EntryGrid.Rows[this.EntryGrid.RowCount - 2], m);
+                        s = strfile.ReadLine();
+                    }
+                }
+                catch {
+                    // A conversion or format failure at any step ends up here. Settings read
+                    // before the failure stay applied, and the file is copied to a timestamped
+                    // backup name.
+                    string backup = StringTable.LookupTable.aHmRHEO1HM(7986) + DateTime.Now.ToString(StringTable.LookupTable.aHmRHEO1HM(7992)) + StringTable.LookupTable.aHmRHEO1HM(7986) + conffile;
+                    System.IO.File.Copy(conm, backup, true);
+                }
+
+                finally {
+                    gdvLoaded = true;
+                    strfile.Close();
+                }
+            }
+            // gdvLoaded ends up true whether or not a config file exists.
+            gdvLoaded = true;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)] 
+        private void ShowOccasionalNotice()
+        {
+            // Shown only once fFHJeUdkqn exceeds 2, and then about once in 50 calls.
+            if (fFHJeUdkqn > 2 && new Random().Next(0, 50) == 10)
+                MessageBox.Show(StringTable.LookupTable.aHmRHEO1HM(8026));
+        }
+
+    }
+}
