@@ -13,9 +13,6 @@ namespace ReminderBase
         /// </summary>
         private void RunButtonClick(object sender, EventArgs e)
         {
-            // The grid is cleared before validation, so a failed validation still leaves the grid
-            // empty.
-            EntryGrid.Rows.Clear();
             if (!ValidateAccounts())
             {
                 return;
@@ -94,7 +91,7 @@ namespace ReminderBase
                 // The threshold stays zero unless the checkbox is ticked.
                 threshold = intervalInput.Value;
             }
-            mkt.SetProfitThreshold(threshold);
+            mkt.ThreadReadFromWeb(threshold);
             foreach (DataGridViewRow row in EntryGrid.Rows)
             {
                 var code = mkt.GetCode(row);
@@ -246,7 +243,7 @@ namespace ReminderBase
         /// </summary>
         private void SetRowMode(DataGridViewRow row, ReminderMode mode)
         {
-            row.Cells[StringTable.LookupTable.GetString(622)].Value = mode;
+            row.Cells[StringTable.LookupTable.GetString(622)].Tag = mode;
             if (mode == ReminderMode.None)
             {
                 row.Cells[StringTable.LookupTable.GetString(160)].Style.BackColor = Color.Empty;
@@ -259,7 +256,7 @@ namespace ReminderBase
 
         private void SetRowStatus(DataGridViewRow row, ReminderKind kind)
         {
-            row.Cells[StringTable.LookupTable.GetString(510)].Value = kind;
+            row.Cells[StringTable.LookupTable.GetString(510)].Tag = kind;
             // None and NewHigh highlight the first cell; Retreat and Alert turn the second cell
             // green; other values clear both.
             switch (kind)
@@ -290,7 +287,7 @@ namespace ReminderBase
             var label = ParseRowValue(row);
             if ((label.Length > 0))
             {
-                label = string.Concat(new string[] { row.Cells[StringTable.LookupTable.GetString(360)].Value.ToString(), row.Cells[StringTable.LookupTable.GetString(52)].Value.ToString(), StringTable.LookupTable.GetString(7240), row.Cells[StringTable.LookupTable.GetString(622)].Value.ToString(), label, StringTable.LookupTable.GetString(7248), row.Cells[StringTable.LookupTable.GetString(7254)].Value.ToString() });
+                label = string.Concat(new string[] { row.Cells[StringTable.LookupTable.GetString(360)].Value.ToString(), row.Cells[StringTable.LookupTable.GetString(52)].Value.ToString(), StringTable.LookupTable.GetString(7240), row.Cells[StringTable.LookupTable.GetString(622)].Value.ToString(), label, StringTable.LookupTable.GetString(7248), row.Cells[StringTable.LookupTable.GetString(834)].Value.ToString() });
                 if (row.Cells[StringTable.LookupTable.GetString(192)].Value != null)
                 {
                     label = label + StringTable.LookupTable.GetString(7248) + row.Cells[StringTable.LookupTable.GetString(192)].Value.ToString();

@@ -63,5 +63,42 @@ public partial class FormReminderBase : Form
         }
         return "";
     }
+
+    /// <summary>
+    /// The price rule: returns a message only on the call where the row's price first reaches its
+    /// high setting (NewHigh) or its low setting (Alert); back between them the row re-arms (None).
+    /// A blank or unparsable setting checks nothing.
+    /// </summary>
+    private string BuildRowMessage(DataGridViewRow e)
+    {
+        DataGridViewCell priceCell = e.Cells[StringTable.LookupTable.aHmRHEO1HM(510)];
+        if (priceCell.Tag == null)
+        {
+            SetRowStatus(e, ReminderKind.None);
+        }
+        ReminderKind kind = (ReminderKind)priceCell.Tag;
+        decimal price = Convert.ToDecimal(priceCell.Value.ToString());
+        decimal high, low;
+
+        if (decimal.TryParse(Convert.ToString(e.Cells[StringTable.LookupTable.aHmRHEO1HM(1910)].Value), out high) && price >= high)
+        {
+            if (kind == ReminderKind.NewHigh)
+                return "";
+            SetRowStatus(e, ReminderKind.NewHigh);
+            return "，已涨到设定的高价" + high;
+        }
+        if (decimal.TryParse(Convert.ToString(e.Cells[StringTable.LookupTable.aHmRHEO1HM(1884)].Value), out low) && price <= low)
+        {
+            if (kind == ReminderKind.Alert)
+                return "";
+            SetRowStatus(e, ReminderKind.Alert);
+            return "，已跌到设定的低价" + low;
+        }
+        if (kind != ReminderKind.None)
+        {
+            SetRowStatus(e, ReminderKind.None);
+        }
+        return "";
+    }
 }
 }

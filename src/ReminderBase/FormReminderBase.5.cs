@@ -41,7 +41,7 @@ namespace ReminderBase
                 row.Cells[StringTable.LookupTable.aHmRHEO1HM(510)].Value.ToString(),
                 msg,
                 StringTable.LookupTable.aHmRHEO1HM(7248),
-                row.Cells[StringTable.LookupTable.aHmRHEO1HM(7254)].Value.ToString() });
+                row.Cells[StringTable.LookupTable.aHmRHEO1HM(834)].Value.ToString() });
 
             if (row.Cells[StringTable.LookupTable.aHmRHEO1HM(192)].Value != null)
             {
@@ -84,7 +84,7 @@ namespace ReminderBase
                 {
                     continue;
                 }
-                mkt.SetRow(row);
+                mkt.ThreadReadFromWeb(row);
                 string code = mkt.GetCode(row);
                 Dictionary<string, string> result = mkt.GetResult(code);
                 if (result != null)

@@ -12,7 +12,7 @@ namespace ReminderBase
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void HandleFormClosing(object sender, FormClosingEventArgs e)
         {
-            RunRandomCheck();
+            ShowOccasionalNotice();
             // The message form is closed and disposed before the settings are saved.
             messageForm.Close();
             messageForm.Dispose();
@@ -32,13 +32,13 @@ namespace ReminderBase
         {
             // The timer is stopped while RunButtonClick runs so ticks cannot pile up. It restarts
             // only while applyCheckBox is still checked.
-            tetxxyBSg8.Enabled = false;
+            reminderTimer.Enabled = false;
             if (!applyCheckBox.Checked)
             {
                 return;
             }
             RunButtonClick(null, null);
-            tetxxyBSg8.Enabled = true;
+            reminderTimer.Enabled = true;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -66,9 +66,9 @@ namespace ReminderBase
             }
             // The input is in seconds and the interval in milliseconds, so 2.5 gives 2500. The
             // cast drops any fraction below one millisecond.
-            tetxxyBSg8.Interval = (int) (intervalInput.Value * 1000);
+            reminderTimer.Interval = (int) (intervalInput.Value * 1000);
             intervalInput.Enabled = !applyCheckBox.Checked;
-            tetxxyBSg8.Enabled = applyCheckBox.Checked;
+            reminderTimer.Enabled = applyCheckBox.Checked;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -179,8 +179,8 @@ namespace ReminderBase
             {
                 FormMinOption form = new FormMinOption(closeToTray);
                 form.ShowDialog();
-                autoStart = form.AutoStart;
-                closeToTray = form.CloseToTray;
+                autoStart = form.RememberMinOption();
+                closeToTray = form.MinChooseNormal();
             }
             if (closeToTray)
             {

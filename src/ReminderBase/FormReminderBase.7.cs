@@ -28,12 +28,12 @@ namespace ReminderBase
                 int dd = 0;
                 bool isDueDay;
 
-                if (t.perwhat == "今天")
+                if (t.perwhat == "持仓股市值")
                 {
                     isDueDay = true;
                 }
                 //判断是否是本星期
-                else if (t.perwhat == "本星期")
+                else if (t.perwhat == "股市")
                 {
                     // Reads the second character of freq as a weekday digit. For example, 7 % 7
                     // gives 0, which is DayOfWeek.Sunday, and 3 gives Wednesday.

@@ -18,7 +18,7 @@ namespace ReminderBase
             // shifts later columns.
             string m = "";
             
-            foreach (var t in KrsJatn6sa) {
+            foreach (var t in gdvSaveLoadIndex) {
                 
                 if (e.Cells[t].Value != null)
                     m += e.Cells[t].Value.ToString();
@@ -31,7 +31,7 @@ namespace ReminderBase
         protected virtual void GdvCellValueChanged(DataGridViewCellEventArgs e){}
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        protected static bool CellHasValue(DataGridViewCell cell)
+        protected internal static bool CellHasValue(DataGridViewCell cell)
         {
             // Null and empty text both count as no value.
             if (cell.Value == null)
@@ -47,7 +47,7 @@ namespace ReminderBase
         {
             // The line order written here must match the order LoadConfig reads back; moving or
             // adding a line breaks loading of every line after it.
-            StreamWriter strfile = new StreamWriter(System.IO.Directory.GetCurrentDirectory() + conffile);
+            StreamWriter strfile = new StreamWriter(ConfigPath());
 
             string mySet = StringTable.LookupTable.aHmRHEO1HM(7840);
             strfile.WriteLine(mySet);
@@ -59,41 +59,41 @@ namespace ReminderBase
                 mySet = siz.Width + "," + siz.Height;
             }
             else
-                mySet = PwBJDcb0bx + "," + DjKJopdKR4;
+                mySet = restoredWidth + "," + restoredHeight;
             strfile.WriteLine(mySet);
 
-            mySet = ldIJBoBw2L.Checked + ",";
-            mySet = mySet + A0mJUILsnb.Checked + ",";
+            mySet = checkBoxEnabled.Checked + ",";
+            mySet = mySet + checkBoxAutoStart.Checked + ",";
             mySet = mySet + this.numericUpDownRangeRatio.Value + ",";
             strfile.WriteLine(mySet);
 
-            mySet = D2MJcwCBmk + ",";
-            mySet = mySet + ItYJiPbMIb + ",";
+            mySet = autoStart + ",";
+            mySet = mySet + closeToTray + ",";
             strfile.WriteLine(mySet);
 
-            mySet = DgFxKaLmqX.Checked + ",";
-            mySet = mySet + this.kx2xg3L0px.Value + ",";
-            mySet = mySet + this.Rr7xGN9jKJ.Value + ",";
-            mySet = mySet + this.ewRxXuvjLW.Text + ",";
+            mySet = checkBoxOption4.Checked + ",";
+            mySet = mySet + this.hourInput.Value + ",";
+            mySet = mySet + this.delayNumeric.Value + ",";
+            mySet = mySet + this.messageBox.Text + ",";
             strfile.WriteLine(mySet);
 
             strfile.WriteLine(StringTable.LookupTable.aHmRHEO1HM(7938));
             //保存定时器配置信息
-            foreach (ClockInfo cl in MrhJ4IsBDA) {
+            foreach (ClockInfo cl in clockEntries) {
                 strfile.WriteLine($"{cl.enabled}{","}{cl.perwhat}{","}{cl.freq}{","}{cl.hour}{","}{cl.minute}{","}{cl.remark}");
             }
-            strfile.WriteLine("");//结束标识
+            strfile.WriteLine(StringTable.LookupTable.aHmRHEO1HM(6554));//结束标识
 
             // Extra settings go between the timers and the account rows, matching where LoadConfig
             // calls LoadMoreFromFile.
-            SaveMoreToFile(strfile);
+            SaveMore2File(strfile);
 
-            // One line per account row. LoadConfig reads back exactly BM9JgCsDQm.Count lines, so
+            // One line per account row. LoadConfig reads back exactly checkBoxes.Count lines, so
             // that count must be the same on both sides.
-            for (int i = 0; i < BM9JgCsDQm.Count; i++) {
-                CheckBox chk = BM9JgCsDQm[i];
+            for (int i = 0; i < checkBoxes.Count; i++) {
+                CheckBox chk = checkBoxes[i];
                 TextBox txbh = tbCells[i];
-                TextBox tbpw = nEyJdFjEqA[i];
+                TextBox tbpw = rowLabelTextBoxes[i];
                 ComboBox cb = cbCarriers[i];
                 TextBox txname = tbPasswds[i];
                 string sname = AccountObfuscator.隐(G53nAcynatOmUSX3D2U(), txname.Text);
@@ -107,13 +107,13 @@ namespace ReminderBase
                 strfile.WriteLine(mySet);
             }
 
-            strfile.WriteLine(this.YpsJzGoaok.Value);
+            strfile.WriteLine(this.intervalInput.Value);
             strfile.WriteLine(this.ShowAgreement.ToString());
 
             // Rows with no value in the checked column are not written, which also leaves out the
             // empty new-row line.
             foreach (DataGridViewRow e in EntryGrid.Rows) {
-                if (CellHasValue(e.Cells[StringTable.LookupTable.aHmRHEO1HM(40)])) {
+                if (CellHasValue(e.Cells[StringTable.LookupTable.aHmRHEO1HM(360)])) {
                     mySet = RowToConfigLine(e);
                     strfile.WriteLine(mySet);
                 }
@@ -126,7 +126,7 @@ namespace ReminderBase
         private void FillRowFromConfig(DataGridViewRow e, string[] m)
         {
             var i = -1;
-            foreach (var t in KrsJatn6sa) {
+            foreach (var t in gdvSaveLoadIndex) {
                 i++;
                 if (i >= m.Length)
                     return;
@@ -147,18 +147,18 @@ namespace ReminderBase
         protected void LayoutWithoutPanelWarningInterval()
         {
             // Moves three controls right by 30, 60 and 90 pixels to fill the space left by hiding
-            // zPCx5B3Pl9.
+            // panelTop.
             const int x = 30;
-            this.A0mJUILsnb.Location = new Point(A0mJUILsnb.Location.X + x, A0mJUILsnb.Location.Y);
-            this.Y94JpSEPqi.Location = new Point(Y94JpSEPqi.Location.X + x * 2, Y94JpSEPqi.Location.Y);
-            this.ynZJ8P3kGs.Location = new Point(ynZJ8P3kGs.Location.X + x * 3, ynZJ8P3kGs.Location.Y);
-            zPCx5B3Pl9.Visible = false;
+            this.checkBoxAutoStart.Location = new Point(checkBoxAutoStart.Location.X + x, checkBoxAutoStart.Location.Y);
+            this.addRowButton.Location = new Point(addRowButton.Location.X + x * 2, addRowButton.Location.Y);
+            this.buttonCancel.Location = new Point(buttonCancel.Location.X + x * 3, buttonCancel.Location.Y);
+            panelTop.Visible = false;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void LoadConfig()
         {
-            string conm = System.IO.Directory.GetCurrentDirectory() + conffile;
+            string conm = ConfigPath();
             StreamReader strfile;
 
             if (System.IO.File.Exists(conm) == true) {
@@ -172,27 +172,27 @@ namespace ReminderBase
                         s = strfile.ReadLine();
                     }
                     string[] m = s.Split(',');
-                    PwBJDcb0bx = Convert.ToInt32(m[0]);
-                    DjKJopdKR4 = Convert.ToInt32(m[1]);
-                    this.Size = new Size(PwBJDcb0bx, DjKJopdKR4);
+                    restoredWidth = Convert.ToInt32(m[0]);
+                    restoredHeight = Convert.ToInt32(m[1]);
+                    this.Size = new Size(restoredWidth, restoredHeight);
 
                     s = strfile.ReadLine();
                     m = s.Split(',');
-                    ldIJBoBw2L.Checked = Convert.ToBoolean(m[0]);
-                    A0mJUILsnb.Checked = Convert.ToBoolean(m[1]);
+                    checkBoxEnabled.Checked = Convert.ToBoolean(m[0]);
+                    checkBoxAutoStart.Checked = Convert.ToBoolean(m[1]);
                     numericUpDownRangeRatio.Value = Convert.ToDecimal(m[2]);
 
                     s = strfile.ReadLine();
                     m = s.Split(',');
-                    ItYJiPbMIb = Convert.ToBoolean(m[1]);
-                    D2MJcwCBmk = Convert.ToBoolean(m[0]);
+                    closeToTray = Convert.ToBoolean(m[1]);
+                    autoStart = Convert.ToBoolean(m[0]);
 
                     s = strfile.ReadLine();
                     m = s.Split(',');
-                    DgFxKaLmqX.Checked = Convert.ToBoolean(m[0]);
-                    kx2xg3L0px.Value = Convert.ToDecimal(m[1]);
-                    Rr7xGN9jKJ.Value = Convert.ToDecimal(m[2]);
-                    ewRxXuvjLW.Text = m[3];
+                    checkBoxOption4.Checked = Convert.ToBoolean(m[0]);
+                    hourInput.Value = Convert.ToDecimal(m[1]);
+                    delayNumeric.Value = Convert.ToDecimal(m[2]);
+                    messageBox.Text = m[3];
 
                     // This read consumes the header line written before the timers; the next read
                     // is the first timer line.
@@ -207,16 +207,16 @@ namespace ReminderBase
                         cl.hour = Convert.ToInt32(m[3]);
                         cl.minute = Convert.ToInt32(m[4]);
                         cl.remark = m[5];
-                        MrhJ4IsBDA.Add(cl);
+                        clockEntries.Add(cl);
                         s = strfile.ReadLine();
 
                     }
                     LoadMoreFromFile(strfile);//装载特殊增加的配置信息
                     
-                    for (int i = 0; i < BM9JgCsDQm.Count; i++) {
-                        var chk = BM9JgCsDQm[i];
+                    for (int i = 0; i < checkBoxes.Count; i++) {
+                        var chk = checkBoxes[i];
                         var txbh = tbCells[i];
-                        var tbpw = nEyJdFjEqA[i];
+                        var tbpw = rowLabelTextBoxes[i];
                         var cb = cbCarriers[i];
                         var txname = tbPasswds[i];
 
@@ -230,7 +230,7 @@ namespace ReminderBase
                     }
 
                     s = strfile.ReadLine();
-                    this.YpsJzGoaok.Value = Convert.ToDecimal(s);
+                    this.intervalInput.Value = Convert.ToDecimal(s);
                     s = strfile.ReadLine();
                     this.ShowAgreement = Convert.ToBoolean(s);
 
@@ -250,8 +250,8 @@ namespace ReminderBase
                 catch {
                     // A conversion or format failure at any step ends up here. Settings read
                     // before the failure stay applied, and the file is copied to a timestamped
-                    // backup name.
-                    string backup = StringTable.LookupTable.aHmRHEO1HM(7986) + DateTime.Now.ToString(StringTable.LookupTable.aHmRHEO1HM(7992)) + StringTable.LookupTable.aHmRHEO1HM(7986) + conffile;
+                    // backup name in the config file's folder.
+                    string backup = Path.Combine(Path.GetDirectoryName(conm), StringTable.LookupTable.aHmRHEO1HM(7986) + DateTime.Now.ToString(StringTable.LookupTable.aHmRHEO1HM(7992)) + StringTable.LookupTable.aHmRHEO1HM(7986) + Path.GetFileName(conm));
                     System.IO.File.Copy(conm, backup, true);
                 }
 
@@ -264,11 +264,29 @@ namespace ReminderBase
             gdvLoaded = true;
         }
 
+        /// <summary>
+        /// The config file under the working folder; conffile may name a subfolder with '\'.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private string ConfigPath()
+        {
+            return Path.Combine(Directory.GetCurrentDirectory(), conffile.Replace('\\', Path.DirectorySeparatorChar));
+        }
+
+        /// <summary>
+        /// The key that hides the saved passwords.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private string G53nAcynatOmUSX3D2U()
+        {
+            return regchecksufix;
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)] 
         private void ShowOccasionalNotice()
         {
-            // Shown only once fFHJeUdkqn exceeds 2, and then about once in 50 calls.
-            if (fFHJeUdkqn > 2 && new Random().Next(0, 50) == 10)
+            // Shown only once reminderRetryCount exceeds 2, and then about once in 50 calls.
+            if (reminderRetryCount > 2 && new Random().Next(0, 50) == 10)
                 MessageBox.Show(StringTable.LookupTable.aHmRHEO1HM(8026));
         }
 

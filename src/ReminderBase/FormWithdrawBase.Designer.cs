@@ -11,6 +11,13 @@ namespace ReminderBase
         private System.Windows.Forms.Label labReminderPrice;
         private System.Windows.Forms.Panel panelParmWatch;
         private System.Windows.Forms.Panel panelParmReminder;
+        // LoadMoreFromFile splits the line on ','.
+        private const char spliter_char = ',';
+
+        public FormWithdrawBase()
+        {
+            InitializeComponent();
+        }
 
         public override void SaveMore2File(System.IO.StreamWriter file)
         {
@@ -60,7 +67,7 @@ namespace ReminderBase
                 rdp = decimal.Parse(row.Cells["col_CostPrice"].Value.ToString())
                     * (decimal.One - percentTolerance);
 
-                if (decimal.Parse(row.Cells["col_Last"].Value.ToString()) <= rdp)
+                if (decimal.Parse(row.Cells[StringTable.LookupTable.GetString(510)].Value.ToString()) <= rdp)
                 {
                     if (row.Cells["col_CostPrice"].Tag == null)
                     {
@@ -117,7 +124,7 @@ namespace ReminderBase
 
         private void SetAlertKind(System.Windows.Forms.DataGridViewRow e, AlertKind kind)
         {
-            e.Cells["col_Last"].Tag = kind;
+            e.Cells[StringTable.LookupTable.GetString(510)].Tag = kind;
 
             if (decimal.Parse(e.Cells["col_Shl"].Value.ToString()) == (decimal)0.0)
             {
@@ -158,9 +165,9 @@ namespace ReminderBase
                 return "";
             }
 
-            lastPrice = decimal.Parse(e.Cells["col_Last"].Value.ToString());
+            lastPrice = decimal.Parse(e.Cells[StringTable.LookupTable.GetString(510)].Value.ToString());
 
-            if (e.Cells["col_Last"].Tag == null)
+            if (e.Cells[StringTable.LookupTable.GetString(510)].Tag == null)
             {
                 if (decimal.Parse(e.Cells["col_Shl"].Value.ToString()) == (decimal)0.0)
                 {
@@ -172,7 +179,7 @@ namespace ReminderBase
                 }
             }
 
-            kind = (AlertKind)e.Cells["col_Last"].Tag;
+            kind = (AlertKind)e.Cells[StringTable.LookupTable.GetString(510)].Tag;
 
             rangeRatio = numericUpDownRangeRatio.Value * (decimal)0.01;
 
@@ -271,7 +278,7 @@ namespace ReminderBase
             if ((e.ColumnIndex != this.EntryGrid.Columns["col_CostPrice"].Index)
                 && (e.ColumnIndex != this.EntryGrid.Columns["col_FundsChg"].Index)
                 && (e.ColumnIndex != this.EntryGrid.Columns["col_Shl"].Index)
-                && (e.ColumnIndex != this.EntryGrid.Columns["col_TipPrice"].Index))
+                && (e.ColumnIndex != this.EntryGrid.Columns[StringTable.LookupTable.GetString(510)].Index))
             {
                 return;
             }
@@ -279,7 +286,7 @@ namespace ReminderBase
             lastPrice = (decimal)0.0;
             try
             {
-                lastPrice = decimal.Parse(screen.Cells["col_TipPrice"].Value.ToString());
+                lastPrice = decimal.Parse(screen.Cells[StringTable.LookupTable.GetString(510)].Value.ToString());
             }
             catch
             {
@@ -298,7 +305,7 @@ namespace ReminderBase
 
                 if (lastPrice > highPrice)
                 {
-                    screen.Cells["col_FundsChg"].Value = screen.Cells["col_TipPrice"].Value.ToString();
+                    screen.Cells["col_FundsChg"].Value = screen.Cells[StringTable.LookupTable.GetString(510)].Value.ToString();
                 }
             }
 

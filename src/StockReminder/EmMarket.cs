@@ -11,6 +11,11 @@ namespace StockReminder
         private string proxyTestUrl;
         private Dictionary<string, HqInfo> queries;
 
+        public EmMarket(DataGridView gdv) : base(gdv)
+        {
+            queries = new Dictionary<string, HqInfo>();
+        }
+
         public override string GetCombineCode(DataGridViewRow row)
         {
             string ret;
@@ -274,6 +279,15 @@ namespace StockReminder
             }
             else
                 ReadStock(hqInfo);
+        }
+
+        /// <summary>
+        /// Categories 460 and 468 get the same reply at the same address as ReadStock, and read
+        /// it the same way.
+        /// </summary>
+        private bool ReadHqAlternate(HqInfo hqInfo)
+        {
+            return ReadStock(hqInfo);
         }
 
         private bool ReadHqFormatA(HqInfo hqInfo)

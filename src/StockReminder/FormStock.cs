@@ -16,6 +16,11 @@ namespace StockReminder
     /// </summary>
     public class FormStock : FormReminderBase
     {
+        public FormStock()
+        {
+            InitializeComponent();
+        }
+
         /// <summary>
         /// Runs once at load. It handles the agreement prompt, back-fills missing categories, and
         /// only then starts listening for edits.
@@ -69,7 +74,7 @@ namespace StockReminder
             // Names of the grid columns that are loaded and saved. Columns left out here are not
             // persisted.
             string[] comcolnames = new string[] {
-                StringTable.LookupTable.aHmRHEO1HM(40),
+                StringTable.LookupTable.aHmRHEO1HM(360),
                 StringTable.LookupTable.aHmRHEO1HM(14),
                 StringTable.LookupTable.aHmRHEO1HM(24),
                 StringTable.LookupTable.aHmRHEO1HM(52),

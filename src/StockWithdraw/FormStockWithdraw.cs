@@ -10,6 +10,10 @@ namespace StockWithdraw
 {
     public class FormStockWithdraw : FormWithdrawBase
     {
+        public FormStockWithdraw()
+        {
+            InitializeComponent();
+        }
 
         private void FormStockWithdraw_Load(object sender, EventArgs e)
         {
@@ -37,7 +41,7 @@ namespace StockWithdraw
             {
                 // Rows that already have a market keep it. Only blank rows get market and category
                 // from their code.
-                if (FormReminderBase.CellHasValue(dgvr.Cells["market"]))
+                if (FormReminderBase.CellHasValue(dgvr.Cells[StringTable.LookupTable.GetString(14)]))
                     continue;
 
                 // Reset for each row so one row's values never carry over to the next.
@@ -45,9 +49,9 @@ namespace StockWithdraw
                 cat = "";
                 StockReminder.FormStock.GenCatMarketFromCode(dgvr, ref market, ref cat);
 
-                dgvr.Cells["market"].Value = market;
+                dgvr.Cells[StringTable.LookupTable.GetString(14)].Value = market;
 
-                dgvr.Cells["catlist"].Value = cat;
+                dgvr.Cells[StringTable.LookupTable.GetString(24)].Value = cat;
             }
 
             // The handler is attached only after the loop above, so filling market and catlist on
@@ -63,18 +67,18 @@ namespace StockWithdraw
 
             {
                 // This array goes as is to SetGdvLoadSaveIndexs, so changing its order or its
-                // empty entries affects load and save.
+                // entries affects load and save.
                 string[] columnNames = {
-                    "",
-                    "market",
-                    "catlist",
-                    "SNAP_CURR_DIV",
-                    "BW_手动清仓比例",
-                    "BD_手动清仓比例",
-                    "最近60日涨跌",
-                    "calendar",
-                    "netPositionCash",
-                    ""
+                    StringTable.LookupTable.GetString(360),
+                    StringTable.LookupTable.GetString(14),
+                    StringTable.LookupTable.GetString(24),
+                    StringTable.LookupTable.GetString(52),
+                    "col_CostPrice",
+                    "col_Shl",
+                    StringTable.LookupTable.GetString(160),
+                    "col_TrailSPrice",
+                    "col_FundsChg",
+                    StringTable.LookupTable.GetString(192)
                 };
                 SetGdvLoadSaveIndexs(columnNames);
 
@@ -97,17 +101,17 @@ namespace StockWithdraw
             string market = "";
             string cat = "";
 
-            if (e.ColumnIndex == EntryGrid.Columns["codeDataGridViewTextBoxColumn"].Index)
+            if (e.ColumnIndex == EntryGrid.Columns[StringTable.LookupTable.GetString(360)].Index)
             {
                 StockReminder.FormStock.GenCatMarketFromCode(dgvr, ref market, ref cat);
 
                 // Writing the market cell raises CellValueChanged again, which re-enters this
                 // method through the market branch. Any market the user chose by hand is
                 // overwritten when the code changes.
-                dgvr.Cells["market"].Value = market;
-                dgvr.Cells["catlist"].Value = cat;
+                dgvr.Cells[StringTable.LookupTable.GetString(14)].Value = market;
+                dgvr.Cells[StringTable.LookupTable.GetString(24)].Value = cat;
             }
-            else if (e.ColumnIndex == EntryGrid.Columns["market"].Index)
+            else if (e.ColumnIndex == EntryGrid.Columns[StringTable.LookupTable.GetString(14)].Index)
             {
                 // A direct market edit takes this branch instead of regenerating from the code.
                 StockReminder.FormStock.GenMarketFromCat(dgvr);
@@ -206,28 +210,28 @@ namespace StockWithdraw
             // codeDataGridViewTextBoxColumn
             // 
             this.codeDataGridViewTextBoxColumn.HeaderText = "股票代码";
-            this.codeDataGridViewTextBoxColumn.Name = "codeDataGridViewTextBoxColumn";
+            this.codeDataGridViewTextBoxColumn.Name = StringTable.LookupTable.GetString(360);
             // 
             // market
             // 
             this.market.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.AllCells;
             this.market.HeaderText = "市场代码";
             this.market.Items.AddRange(new object[] {
-            "OF",
-            "SH",
-            "SZ",
-            "HK",
-            "HUS",
-            "",
-            ""});
-            this.market.Name = "market";
+            StringTable.LookupTable.GetString(426),
+            StringTable.LookupTable.GetString(434),
+            StringTable.LookupTable.GetString(442),
+            StringTable.LookupTable.GetString(450),
+            StringTable.LookupTable.GetString(460),
+            StringTable.LookupTable.GetString(468),
+            StringTable.LookupTable.GetString(476)});
+            this.market.Name = StringTable.LookupTable.GetString(14);
             this.market.Resizable = System.Windows.Forms.DataGridViewTriState.True;
             this.market.Width = 39;
             // 
             // catlist
             // 
             this.catlist.HeaderText = "分类";
-            this.catlist.Name = "catlist";
+            this.catlist.Name = StringTable.LookupTable.GetString(24);
             this.catlist.Visible = false;
             // 
             // SNAP_CURR_DIV
@@ -235,7 +239,7 @@ namespace StockWithdraw
             dataGridViewCellStyle1.BackColor = System.Drawing.Color.FromArgb(224, 224, 224);
             this.SNAP_CURR_DIV.DefaultCellStyle = dataGridViewCellStyle1;
             this.SNAP_CURR_DIV.HeaderText = "最新行情";
-            this.SNAP_CURR_DIV.Name = "SNAP_CURR_DIV";
+            this.SNAP_CURR_DIV.Name = StringTable.LookupTable.GetString(52);
             this.SNAP_CURR_DIV.ReadOnly = true;
             // 
             // buyprice
@@ -243,7 +247,7 @@ namespace StockWithdraw
             dataGridViewCellStyle2.BackColor = System.Drawing.Color.FromArgb(224, 224, 224);
             this.buyprice.DefaultCellStyle = dataGridViewCellStyle2;
             this.buyprice.HeaderText = "建仓日持股价";
-            this.buyprice.Name = "buyprice";
+            this.buyprice.Name = StringTable.LookupTable.GetString(510);
             this.buyprice.ReadOnly = true;
             // 
             // fallratio
@@ -251,30 +255,30 @@ namespace StockWithdraw
             dataGridViewCellStyle3.BackColor = System.Drawing.Color.FromArgb(224, 224, 224);
             this.fallratio.DefaultCellStyle = dataGridViewCellStyle3;
             this.fallratio.HeaderText = "从最高值回撤";
-            this.fallratio.Name = "fallratio";
+            this.fallratio.Name = StringTable.LookupTable.GetString(538);
             this.fallratio.ReadOnly = true;
             // 
             // BW_手动清仓比例
             // 
             this.BW_手动清仓比例.HeaderText = "手动清仓比例";
-            this.BW_手动清仓比例.Name = "BW_手动清仓比例";
+            this.BW_手动清仓比例.Name = "col_CostPrice";
             // 
             // BD_手动清仓比例
             // 
             this.BD_手动清仓比例.HeaderText = "备用";
-            this.BD_手动清仓比例.Name = "BD_手动清仓比例";
+            this.BD_手动清仓比例.Name = "col_Shl";
             // 
             // 最近60日涨跌
             // 
             this.最近60日涨跌.HeaderText = "最近60日涨跌";
-            this.最近60日涨跌.Name = "最近60日涨跌";
+            this.最近60日涨跌.Name = StringTable.LookupTable.GetString(160);
             // 
             // calendar
             // 
             dataGridViewCellStyle4.BackColor = System.Drawing.Color.FromArgb(224, 224, 224);
             this.calendar.DefaultCellStyle = dataGridViewCellStyle4;
             this.calendar.HeaderText = "常规任务下的止盈日历";
-            this.calendar.Name = "calendar";
+            this.calendar.Name = "col_TrailSPrice";
             this.calendar.ReadOnly = true;
             // 
             // netPosition
@@ -282,20 +286,20 @@ namespace StockWithdraw
             dataGridViewCellStyle5.BackColor = System.Drawing.Color.FromArgb(224, 224, 224);
             this.netPosition.DefaultCellStyle = dataGridViewCellStyle5;
             this.netPosition.HeaderText = "卖出后净仓或加仓资金";
-            this.netPosition.Name = "netPosition";
+            this.netPosition.Name = StringTable.LookupTable.GetString(622);
             this.netPosition.ReadOnly = true;
             // 
             // netPositionCash
             // 
             this.netPositionCash.HeaderText = "卖出后净资金或买入持有资金";
-            this.netPositionCash.Name = "netPositionCash";
+            this.netPositionCash.Name = "col_FundsChg";
             // 
             // overnight
             // 
             dataGridViewCellStyle6.BackColor = System.Drawing.Color.FromArgb(224, 224, 224);
             this.overnight.DefaultCellStyle = dataGridViewCellStyle6;
             this.overnight.HeaderText = "隔夜时间";
-            this.overnight.Name = "overnight";
+            this.overnight.Name = StringTable.LookupTable.GetString(702);
             this.overnight.ReadOnly = true;
             // 
             // holidayOrNot
@@ -303,7 +307,7 @@ namespace StockWithdraw
             dataGridViewCellStyle7.BackColor = System.Drawing.Color.FromArgb(224, 224, 224);
             this.holidayOrNot.DefaultCellStyle = dataGridViewCellStyle7;
             this.holidayOrNot.HeaderText = "促销日风控时间";
-            this.holidayOrNot.Name = "holidayOrNot";
+            this.holidayOrNot.Name = StringTable.LookupTable.GetString(834);
             this.holidayOrNot.ReadOnly = true;
             // 
             // column15
@@ -311,7 +315,7 @@ namespace StockWithdraw
             dataGridViewCellStyle8.BackColor = System.Drawing.Color.FromArgb(224, 224, 224);
             this.column15.DefaultCellStyle = dataGridViewCellStyle8;
             this.column15.HeaderText = "";
-            this.column15.Name = "";
+            this.column15.Name = StringTable.LookupTable.GetString(666);
             this.column15.ReadOnly = true;
             // 
             // column16
@@ -319,7 +323,7 @@ namespace StockWithdraw
             dataGridViewCellStyle9.BackColor = System.Drawing.Color.FromArgb(224, 224, 224);
             this.column16.DefaultCellStyle = dataGridViewCellStyle9;
             this.column16.HeaderText = "";
-            this.column16.Name = "";
+            this.column16.Name = StringTable.LookupTable.GetString(738);
             this.column16.ReadOnly = true;
             // 
             // column17
@@ -327,7 +331,7 @@ namespace StockWithdraw
             dataGridViewCellStyle10.BackColor = System.Drawing.Color.FromArgb(224, 224, 224);
             this.column17.DefaultCellStyle = dataGridViewCellStyle10;
             this.column17.HeaderText = "";
-            this.column17.Name = "";
+            this.column17.Name = StringTable.LookupTable.GetString(772);
             this.column17.ReadOnly = true;
             // 
             // column18
@@ -335,25 +339,25 @@ namespace StockWithdraw
             dataGridViewCellStyle11.BackColor = System.Drawing.Color.FromArgb(224, 224, 224);
             this.column18.DefaultCellStyle = dataGridViewCellStyle11;
             this.column18.HeaderText = "";
-            this.column18.Name = "";
+            this.column18.Name = StringTable.LookupTable.GetString(808);
             this.column18.ReadOnly = true;
             // 
             // column19
             // 
             this.column19.HeaderText = "";
-            this.column19.Name = "";
+            this.column19.Name = StringTable.LookupTable.GetString(862);
             this.column19.Visible = false;
             // 
             // column20
             // 
             this.column20.HeaderText = "";
-            this.column20.Name = "";
+            this.column20.Name = StringTable.LookupTable.GetString(904);
             this.column20.Visible = false;
             // 
             // column21
             // 
             this.column21.HeaderText = "";
-            this.column21.Name = "";
+            this.column21.Name = StringTable.LookupTable.GetString(192);
             // 
             // FormStockWithdraw
             // 

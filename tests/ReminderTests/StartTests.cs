@@ -1,0 +1,125 @@
+using System.Windows.Forms;
+using ReminderBase;
+using StockReminder;
+using StockWithdraw;
+using Xunit;
+
+namespace ReminderTests
+{
+    /// <summary>
+    /// Starting the programs and the first-run agreement.
+    /// </summary>
+    public class StartTests
+    {
+        internal static bool Agree(Form form)
+        {
+            if (form is FormAgreementReminder)
+            {
+                Priv.Get<CheckBox>(form, "checkBoxAgree").Checked = true;
+                Priv.Get<Button>(form, "buttonAgree").PerformClick();
+                return true;
+            }
+            if (form is FormAgreementWithdraw)
+            {
+                Priv.Get<CheckBox>(form, "checkBox1").Checked = true;
+                Priv.Get<Button>(form, "btnAgree").PerformClick();
+                return true;
+            }
+            return false;
+        }
+
+        [Fact]
+        public void FormStockStartsAsLauncherDoesWithItsGridAndMarket()
+        {
+            using (new WorkFolder())
+            using (Dialogs dialogs = new Dialogs(Agree))
+            {
+                FormStock form = new FormStock();
+                form.Show();
+                Ui.Pump(200);
+
+                Assert.Equal(new[] { "FormAgreementReminder" }, dialogs.Texts);
+                Assert.True(form.Visible);
+                Assert.Same(Priv.Get<DataGridView>(form, "dgvSymbols"), Ui.Grid(form));
+                Assert.IsType<EmMarket>(Priv.Get<MarketBase>(form, "mkt"));
+                Ui.Close(form);
+            }
+        }
+
+        [Fact]
+        public void FormStockWithdrawStartsWithItsGridAndWithdrawPanels()
+        {
+            using (new WorkFolder())
+            using (Dialogs dialogs = new Dialogs(Agree))
+            {
+                FormStockWithdraw form = new FormStockWithdraw();
+                form.Show();
+                Ui.Pump(200);
+
+                Assert.Equal(new[] { "FormAgreementWithdraw" }, dialogs.Texts);
+                Assert.Same(Priv.Get<DataGridView>(form, "sheng_yi_2"), Ui.Grid(form));
+                Assert.True(Priv.Get<Panel>(form, "panelParmWatch").Visible);
+                Assert.True(Priv.Get<Panel>(form, "panelParmReminder").Visible);
+                Ui.Close(form);
+            }
+        }
+
+        [Fact]
+        public void SavedAgreementOpensNoDialogAndBackFillsSavedRows()
+        {
+            using (new WorkFolder())
+            {
+                FormStock first = Ui.OpenStock();
+                DataGridView grid = Ui.Grid(first);
+                // A row saved without category, as an older config holds it.
+                Priv.Set(first, "gdvLoaded", false);
+                grid.Rows[grid.Rows.Add()].Cells[Ui.S(360)].Value = "300750";
+                Ui.Close(first);
+
+                using (Dialogs dialogs = new Dialogs())
+                {
+                    FormStock form = new FormStock();
+                    form.Show();
+                    Ui.Pump(200);
+
+                    Assert.Empty(dialogs.Texts);
+                    DataGridViewRow row = Ui.Grid(form).Rows[0];
+                    Assert.Equal("300750", row.Cells[Ui.S(360)].Value);
+                    Assert.Equal(Ui.S(442), row.Cells[Ui.S(14)].Value);
+                    Assert.Equal(Ui.S(2326), row.Cells[Ui.S(24)].Value);
+                    Ui.Close(form);
+                }
+            }
+        }
+
+        [Fact]
+        public void AgreeButtonFollowsTheBoxAndTheButtonsSetAgree()
+        {
+            using (Dialogs dialogs = new Dialogs())
+            {
+                FormAgreementReminder form = new FormAgreementReminder();
+                form.Show();
+                CheckBox box = Priv.Get<CheckBox>(form, "checkBoxAgree");
+                Button agree = Priv.Get<Button>(form, "buttonAgree");
+                Assert.False(agree.Enabled);
+                box.Checked = true;
+                Assert.True(agree.Enabled);
+                box.Checked = false;
+                Assert.False(agree.Enabled);
+                box.Checked = true;
+                agree.PerformClick();
+                Ui.Pump(50);
+                Assert.True(form.agree);
+                Assert.Empty(dialogs.Texts);
+
+                FormAgreementReminder cancelled = new FormAgreementReminder();
+                cancelled.Show();
+                Priv.Get<Button>(cancelled, "buttonCancel").PerformClick();
+                Ui.Pump(200);
+                Assert.False(cancelled.agree);
+                // The not-agreed message.
+                Assert.Single(dialogs.Texts);
+            }
+        }
+    }
+}
