@@ -19,10 +19,7 @@ namespace ReminderTests
             // Not within a second of the next minute, so an alarm set for now stays due.
             while (DateTime.Now.Second >= 58)
                 Thread.Sleep(200);
-            FormStock form = Ui.OpenStock();
-            Priv.Get<CheckBox>(form, "checkBoxEnabled").Checked = true;
-            Priv.Get<CheckBox>(form, "checkBoxAutoStart").Checked = false;
-            return form;
+            return Ui.Quiet(Ui.OpenStock());
         }
 
         static void Check(FormStock form)

@@ -48,9 +48,7 @@ namespace ReminderTests
 
                 using (Dialogs dialogs = new Dialogs())
                 {
-                    FormStock again = new FormStock();
-                    again.Show();
-                    Ui.Pump(100);
+                    FormStock again = Ui.Open(new FormStock(), true);
                     Assert.Empty(dialogs.Texts);
                     DataGridView loaded = Ui.Grid(again);
                     Assert.Equal(3, loaded.Rows.Count);
@@ -109,9 +107,7 @@ namespace ReminderTests
                 // ShowAgreement comes after the bad line, so the agreement is asked again.
                 using (Dialogs dialogs = new Dialogs(StartTests.Agree))
                 {
-                    FormStock again = new FormStock();
-                    again.Show();
-                    Ui.Pump(100);
+                    FormStock again = Ui.Open(new FormStock(), true);
                     Assert.Equal(new[] { "FormAgreementReminder" }, dialogs.Texts);
                     Assert.True(again.Visible);
                     Assert.Equal(10, Priv.Get<NumericUpDown>(again, "hourInput").Value);
@@ -137,13 +133,11 @@ namespace ReminderTests
 
                 using (Dialogs dialogs = new Dialogs())
                 {
-                    FormStock again = new FormStock();
-                    again.Show();
-                    Ui.Pump(100);
+                    FormStock again = Ui.Open(new FormStock(), true);
                     Assert.Empty(dialogs.Texts);
                     Assert.Empty(Priv.Get<List<ClockInfo>>(again, "clockEntries"));
                     Assert.Equal("000001", Ui.Grid(again).Rows[0].Cells[Ui.S(360)].Value);
-                    Assert.Equal(1, Directory.GetFiles(Environment.CurrentDirectory).Length);
+                    Assert.Single(Directory.GetFiles(Environment.CurrentDirectory));
                     Ui.Close(again);
                 }
             }

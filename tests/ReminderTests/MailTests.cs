@@ -45,8 +45,7 @@ namespace ReminderTests
             using (new WorkFolder())
             using (new Dialogs())
             {
-                FormStock form = Ui.OpenStock();
-                Priv.Get<CheckBox>(form, "checkBoxAutoStart").Checked = false;
+                FormStock form = Ui.Quiet(Ui.OpenStock());
                 string cell = "139" + DateTime.Now.Ticks % 100000000;
                 FillAccount(form, true, 0, cell, "secret");
                 string text = "600000 提醒 " + Guid.NewGuid();

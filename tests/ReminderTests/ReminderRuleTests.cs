@@ -14,10 +14,7 @@ namespace ReminderTests
     {
         static FormStock Quiet()
         {
-            FormStock form = Ui.OpenStock();
-            Priv.Get<CheckBox>(form, "checkBoxEnabled").Checked = true;
-            Priv.Get<CheckBox>(form, "checkBoxAutoStart").Checked = false;
-            return form;
+            return Ui.Quiet(Ui.OpenStock());
         }
 
         [Fact]

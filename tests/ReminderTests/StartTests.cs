@@ -34,9 +34,7 @@ namespace ReminderTests
             using (new WorkFolder())
             using (Dialogs dialogs = new Dialogs(Agree))
             {
-                FormStock form = new FormStock();
-                form.Show();
-                Ui.Pump(200);
+                FormStock form = Ui.Open(new FormStock(), true);
 
                 Assert.Equal(new[] { "FormAgreementReminder" }, dialogs.Texts);
                 Assert.True(form.Visible);
@@ -52,9 +50,7 @@ namespace ReminderTests
             using (new WorkFolder())
             using (Dialogs dialogs = new Dialogs(Agree))
             {
-                FormStockWithdraw form = new FormStockWithdraw();
-                form.Show();
-                Ui.Pump(200);
+                FormStockWithdraw form = Ui.Open(new FormStockWithdraw(), true);
 
                 Assert.Equal(new[] { "FormAgreementWithdraw" }, dialogs.Texts);
                 Assert.Same(Priv.Get<DataGridView>(form, "sheng_yi_2"), Ui.Grid(form));
@@ -78,9 +74,7 @@ namespace ReminderTests
 
                 using (Dialogs dialogs = new Dialogs())
                 {
-                    FormStock form = new FormStock();
-                    form.Show();
-                    Ui.Pump(200);
+                    FormStock form = Ui.Open(new FormStock(), true);
 
                     Assert.Empty(dialogs.Texts);
                     DataGridViewRow row = Ui.Grid(form).Rows[0];

@@ -169,6 +169,16 @@ namespace ReminderTests
             return Open(new FormStockWithdraw());
         }
 
+        /// <summary>
+        /// Reminders go to the message window only, without the alarm sound.
+        /// </summary>
+        public static T Quiet<T>(T form) where T : FormReminderBase
+        {
+            Priv.Get<CheckBox>(form, "checkBoxEnabled").Checked = true;
+            Priv.Get<CheckBox>(form, "checkBoxAutoStart").Checked = false;
+            return form;
+        }
+
         public static DataGridView Grid(FormReminderBase form)
         {
             return Priv.Get<DataGridView>(form, "EntryGrid");

@@ -14,10 +14,7 @@ namespace ReminderTests
     {
         static FormStockWithdraw Quiet()
         {
-            FormStockWithdraw form = Ui.OpenWithdraw();
-            Priv.Get<CheckBox>(form, "checkBoxEnabled").Checked = true;
-            Priv.Get<CheckBox>(form, "checkBoxAutoStart").Checked = false;
-            return form;
+            return Ui.Quiet(Ui.OpenWithdraw());
         }
 
         static string Trail(DataGridViewRow row)
