@@ -12,11 +12,7 @@ namespace ReminderTests
     {
         static DataGridViewRow CodeRow(string code)
         {
-            DataGridView grid = new DataGridView();
-            foreach (int id in new[] { 360, 14, 24 })
-                grid.Columns.Add(Ui.S(id), Ui.S(id));
-            grid.AllowUserToAddRows = false;
-            DataGridViewRow row = grid.Rows[grid.Rows.Add()];
+            DataGridViewRow row = Ui.BareRow(360, 14, 24);
             row.Cells[Ui.S(360)].Value = code;
             return row;
         }

@@ -152,12 +152,8 @@ namespace ReminderTests
         [Fact]
         public void CombinedCodeJoinsCodeAndCategory()
         {
-            DataGridView grid = new DataGridView();
-            foreach (int id in new[] { 360, 14 })
-                grid.Columns.Add(Ui.S(id), Ui.S(id));
-            grid.AllowUserToAddRows = false;
-            DataGridViewRow row = grid.Rows[grid.Rows.Add()];
-            EmMarket market = new EmMarket(grid);
+            DataGridViewRow row = Ui.BareRow(360, 14);
+            EmMarket market = new EmMarket(row.DataGridView);
 
             Assert.Equal("", market.GetCombineCode(row));
             row.Cells[Ui.S(360)].Value = "600000";

@@ -213,6 +213,18 @@ namespace ReminderTests
         }
 
         /// <summary>
+        /// One row of a grid outside any form, with a column for each string id.
+        /// </summary>
+        public static DataGridViewRow BareRow(params int[] ids)
+        {
+            DataGridView grid = new DataGridView();
+            foreach (int id in ids)
+                grid.Columns.Add(S(id), S(id));
+            grid.AllowUserToAddRows = false;
+            return grid.Rows[grid.Rows.Add()];
+        }
+
+        /// <summary>
         /// Adds a row holding these values, written while the grid's edit hook is off.
         /// </summary>
         public static DataGridViewRow Row(FormReminderBase form, params object[] columnsAndValues)
