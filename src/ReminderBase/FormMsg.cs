@@ -22,6 +22,7 @@ namespace ReminderBase
             Controls.Add(textBoxMessages);
             ClientSize = new Size(420, 240);
             StartPosition = FormStartPosition.CenterScreen;
+            TopMost = true;
         }
 
         public void SetMessage(string title, string msg)

@@ -110,7 +110,15 @@ namespace ReminderBase
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OpenLink(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            Process.Start(tburl);
+            try
+            {
+                Process.Start(tburl);
+            }
+            catch (System.ComponentModel.Win32Exception)
+            {
+                // Mono's shell execute finds xdg-open but never runs it, so the address goes to it directly.
+                Process.Start("xdg-open", tburl);
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

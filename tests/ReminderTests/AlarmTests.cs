@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using ReminderBase;
@@ -10,7 +12,7 @@ using Xunit;
 namespace ReminderTests
 {
     /// <summary>
-    /// The daily clock and the more-alarms dialog.
+    /// The daily clock, the more-alarms dialog and the alarm's sound file.
     /// </summary>
     public class AlarmTests
     {
@@ -114,6 +116,62 @@ namespace ReminderTests
                 Assert.Null(clock.Tag);
                 Assert.Single(Ui.Messages(form));
                 Ui.Close(form);
+            }
+        }
+
+        [Fact]
+        public void SoundFileChosenInTheDialogIsCopiedBesideTheProgramAndPlays()
+        {
+            string target = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Ui.S(8094));
+            bool chosen = false;
+            using (WorkFolder folder = new WorkFolder())
+            using (Dialogs dialogs = new Dialogs(dialog =>
+            {
+                // The file dialog, once: the chosen file's name in its editable box, then its Open
+                // button.
+                if (chosen || dialog.GetType().Name != "DialogForm")
+                    return false;
+                chosen = true;
+                dialog.Controls.OfType<ComboBox>().Single(box => box.DropDownStyle == ComboBoxStyle.DropDown).Text = Path.Combine(folder.Path, "alarm.wav");
+                dialog.BeginInvoke((Action)dialog.AcceptButton.PerformClick);
+                return true;
+            }))
+            {
+                // A 16-bit mono PCM wave of 800 silent samples.
+                using (BinaryWriter wav = new BinaryWriter(File.Create(Path.Combine(folder.Path, "alarm.wav"))))
+                {
+                    wav.Write(Encoding.ASCII.GetBytes("RIFF"));
+                    wav.Write(36 + 1600);
+                    wav.Write(Encoding.ASCII.GetBytes("WAVEfmt "));
+                    wav.Write(16);
+                    wav.Write((short)1);
+                    wav.Write((short)1);
+                    wav.Write(8000);
+                    wav.Write(16000);
+                    wav.Write((short)2);
+                    wav.Write((short)16);
+                    wav.Write(Encoding.ASCII.GetBytes("data"));
+                    wav.Write(1600);
+                    wav.Write(new byte[1600]);
+                }
+                try
+                {
+                    FormStock form = Ui.OpenStock();
+                    // Mono's dialog otherwise opens where it was last left, maybe a folder since deleted.
+                    Priv.Get<OpenFileDialog>(form, "openFileDialog").InitialDirectory = folder.Path;
+                    Priv.Get<Button>(form, "buttonCancel").PerformClick();
+                    Assert.Equal(new[] { "DialogForm", Ui.S(8208) }, dialogs.Texts);
+                    Assert.Equal(File.ReadAllBytes(Path.Combine(folder.Path, "alarm.wav")), File.ReadAllBytes(target));
+
+                    Priv.Get<Button>(form, "addRowButton").PerformClick();
+                    Assert.Equal(2, dialogs.Texts.Count);
+                    Ui.Close(form);
+                }
+                finally
+                {
+                    // Other tests expect no sound file beside the program.
+                    File.Delete(target);
+                }
             }
         }
     }

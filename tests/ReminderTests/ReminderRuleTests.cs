@@ -1,4 +1,6 @@
 using System;
+using System.Diagnostics;
+using System.IO;
 using System.Drawing;
 using System.Windows.Forms;
 using ReminderBase;
@@ -40,6 +42,62 @@ namespace ReminderTests
 
                 run.PerformClick();
                 Assert.Single(Ui.Messages(form));
+                Ui.Close(form);
+            }
+        }
+
+        [Fact]
+        public void FourthUnregisteredReminderIsTheDefaultMessageAndHandsTheLinkToXdgOpen()
+        {
+            string path = Environment.GetEnvironmentVariable("PATH");
+            using (WorkFolder folder = new WorkFolder())
+            using (Dialogs dialogs = new Dialogs())
+            {
+                // A stand-in xdg-open on the PATH keeps the addresses it is handed.
+                string opened = Path.Combine(folder.Path, "opened.txt");
+                File.WriteAllText(Path.Combine(folder.Path, "xdg-open"), "#!/bin/sh\necho \"$1\" >> " + opened + "\n");
+                Process.Start("chmod", "+x " + Path.Combine(folder.Path, "xdg-open")).WaitForExit();
+                Environment.SetEnvironmentVariable("PATH", folder.Path + ":" + path);
+                try
+                {
+                    FormStock form = Quiet();
+                    for (int i = 1; i <= 4; i++)
+                        Priv.Call(form, "SendReminder", "600000 reminder " + i);
+                    for (int i = 0; i < 100 && !File.Exists(opened); i++)
+                        Ui.Pump(20);
+
+                    Assert.Equal(new[] { "600000 reminder 1", "600000 reminder 2", "600000 reminder 3", "提醒消息" }, Ui.Messages(form));
+                    Assert.Equal(new[] { Priv.Get<string>(form, "tburl") }, File.ReadAllLines(opened));
+                    Assert.True(form.Visible);
+                    Assert.Empty(dialogs.Texts);
+                    Ui.Close(form);
+                }
+                finally
+                {
+                    Environment.SetEnvironmentVariable("PATH", path);
+                }
+            }
+        }
+
+        [Fact]
+        public void MessageWindowStaysInFrontAndKeepsItsLinesWhenShownAgain()
+        {
+            using (new WorkFolder())
+            {
+                FormStock form = Quiet();
+                Form window = Priv.Get<Form>(form, "messageForm");
+                Priv.Call(form, "SendReminder", "first");
+                form.Activate();
+                Priv.Call(form, "SendReminder", "second");
+                Assert.True(window.Visible);
+                Assert.True(window.TopMost);
+
+                window.Close();
+                Assert.False(window.Visible);
+                Priv.Get<Button>(form, "buttonMessage").PerformClick();
+                Assert.True(window.Visible);
+                Assert.True(window.TopMost);
+                Assert.Equal(new[] { "first", "second" }, Ui.Messages(form));
                 Ui.Close(form);
             }
         }

@@ -1,3 +1,7 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Threading;
 using System.Windows.Forms;
 using ReminderBase;
 using StockReminder;
@@ -113,6 +117,41 @@ namespace ReminderTests
                 Assert.False(cancelled.agree);
                 // The not-agreed message.
                 Assert.Single(dialogs.Texts);
+            }
+        }
+
+        [Fact]
+        public void DisclaimerLinksOfBothAgreementDialogsOpenTheDisclaimerInTheViewer()
+        {
+            string path = Environment.GetEnvironmentVariable("PATH");
+            string stubs = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs"));
+            // The dialogs add the name to the base folder as it is; the program's ends in '/', the
+            // test domain's doesn't, so the disclaimer is put where they look.
+            string disclaimer = AppDomain.CurrentDomain.BaseDirectory + "werwer.txt";
+            bool placed = !File.Exists(disclaimer);
+            if (placed)
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "werwer.txt"), disclaimer);
+            Environment.SetEnvironmentVariable("PATH", stubs + ":" + path);
+            try
+            {
+                Priv.Call(new FormAgreementReminder(), "labelDisclaimer_Click", null, EventArgs.Empty);
+                Priv.Call(new FormAgreementWithdraw(), "label1_Click", null, EventArgs.Empty);
+                Thread.Sleep(1500);
+
+                // Both viewers still show the disclaimer.
+                ProcessStartInfo pgrep = new ProcessStartInfo("pgrep", "-f \"Notepad.exe " + disclaimer + "$\"");
+                pgrep.UseShellExecute = false;
+                pgrep.RedirectStandardOutput = true;
+                string[] viewers = Process.Start(pgrep).StandardOutput.ReadToEnd().Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
+                Assert.Equal(2, viewers.Length);
+                foreach (string pid in viewers)
+                    Process.GetProcessById(int.Parse(pid)).Kill();
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+                if (placed)
+                    File.Delete(disclaimer);
             }
         }
     }
