@@ -49,7 +49,6 @@ namespace ReminderTests
         [Fact]
         public void FourthUnregisteredReminderIsTheDefaultMessageAndHandsTheLinkToXdgOpen()
         {
-            string path = Environment.GetEnvironmentVariable("PATH");
             using (WorkFolder folder = new WorkFolder())
             using (Dialogs dialogs = new Dialogs())
             {
@@ -57,8 +56,7 @@ namespace ReminderTests
                 string opened = Path.Combine(folder.Path, "opened.txt");
                 File.WriteAllText(Path.Combine(folder.Path, "xdg-open"), "#!/bin/sh\necho \"$1\" >> " + opened + "\n");
                 Process.Start("chmod", "+x " + Path.Combine(folder.Path, "xdg-open")).WaitForExit();
-                Environment.SetEnvironmentVariable("PATH", folder.Path + ":" + path);
-                try
+                using (new FirstOnPath(folder.Path))
                 {
                     FormStock form = Quiet();
                     for (int i = 1; i <= 4; i++)
@@ -71,10 +69,6 @@ namespace ReminderTests
                     Assert.True(form.Visible);
                     Assert.Empty(dialogs.Texts);
                     Ui.Close(form);
-                }
-                finally
-                {
-                    Environment.SetEnvironmentVariable("PATH", path);
                 }
             }
         }

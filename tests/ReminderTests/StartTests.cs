@@ -123,7 +123,6 @@ namespace ReminderTests
         [Fact]
         public void DisclaimerLinksOfBothAgreementDialogsOpenTheDisclaimerInTheViewer()
         {
-            string path = Environment.GetEnvironmentVariable("PATH");
             string stubs = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs"));
             // The dialogs add the name to the base folder as it is; the program's ends in '/', the
             // test domain's doesn't, so the disclaimer is put where they look.
@@ -131,11 +130,13 @@ namespace ReminderTests
             bool placed = !File.Exists(disclaimer);
             if (placed)
                 File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "werwer.txt"), disclaimer);
-            Environment.SetEnvironmentVariable("PATH", stubs + ":" + path);
             try
             {
-                Priv.Call(new FormAgreementReminder(), "labelDisclaimer_Click", null, EventArgs.Empty);
-                Priv.Call(new FormAgreementWithdraw(), "label1_Click", null, EventArgs.Empty);
+                using (new FirstOnPath(stubs))
+                {
+                    Priv.Call(new FormAgreementReminder(), "labelDisclaimer_Click", null, EventArgs.Empty);
+                    Priv.Call(new FormAgreementWithdraw(), "label1_Click", null, EventArgs.Empty);
+                }
                 Thread.Sleep(1500);
 
                 // Both viewers still show the disclaimer.
@@ -149,7 +150,6 @@ namespace ReminderTests
             }
             finally
             {
-                Environment.SetEnvironmentVariable("PATH", path);
                 if (placed)
                     File.Delete(disclaimer);
             }

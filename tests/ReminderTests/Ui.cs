@@ -139,6 +139,24 @@ namespace ReminderTests
         }
     }
 
+    /// <summary>
+    /// Puts a folder first on the PATH that started programs are looked up on.
+    /// </summary>
+    sealed class FirstOnPath : IDisposable
+    {
+        readonly string previous = Environment.GetEnvironmentVariable("PATH");
+
+        public FirstOnPath(string folder)
+        {
+            Environment.SetEnvironmentVariable("PATH", folder + ":" + previous);
+        }
+
+        public void Dispose()
+        {
+            Environment.SetEnvironmentVariable("PATH", previous);
+        }
+    }
+
     static class Ui
     {
         public static string S(int id)
