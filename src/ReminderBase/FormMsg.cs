@@ -22,7 +22,13 @@ namespace ReminderBase
             Controls.Add(textBoxMessages);
             ClientSize = new Size(420, 240);
             StartPosition = FormStartPosition.CenterScreen;
-            TopMost = true;
+        }
+
+        // Brings the window forward also when it is already open behind the main window.
+        public new void Show()
+        {
+            base.Show();
+            Activate();
         }
 
         public void SetMessage(string title, string msg)

@@ -74,7 +74,7 @@ namespace ReminderTests
         }
 
         [Fact]
-        public void MessageWindowStaysInFrontAndKeepsItsLinesWhenShownAgain()
+        public void SecondReminderAndTheButtonBringTheMessageWindowForwardWithItsLines()
         {
             using (new WorkFolder())
             {
@@ -82,15 +82,23 @@ namespace ReminderTests
                 Form window = Priv.Get<Form>(form, "messageForm");
                 Priv.Call(form, "SendReminder", "first");
                 form.Activate();
+                Ui.Pump(200);
+                Assert.Same(form, Form.ActiveForm);
                 Priv.Call(form, "SendReminder", "second");
-                Assert.True(window.Visible);
-                Assert.True(window.TopMost);
+                Ui.Pump(200);
+                Assert.Same(window, Form.ActiveForm);
+
+                form.Activate();
+                Ui.Pump(200);
+                Button button = Priv.Get<Button>(form, "buttonMessage");
+                button.PerformClick();
+                Ui.Pump(200);
+                Assert.Same(window, Form.ActiveForm);
 
                 window.Close();
                 Assert.False(window.Visible);
-                Priv.Get<Button>(form, "buttonMessage").PerformClick();
+                button.PerformClick();
                 Assert.True(window.Visible);
-                Assert.True(window.TopMost);
                 Assert.Equal(new[] { "first", "second" }, Ui.Messages(form));
                 Ui.Close(form);
             }
