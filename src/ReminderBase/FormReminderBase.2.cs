@@ -21,17 +21,23 @@ namespace ReminderBase
             {
                 browseButton.Enabled = false;
             }
-            if (!ReadMarketOneByOne)
+            try
             {
-                BuildReminderText();
+                if (!ReadMarketOneByOne)
+                {
+                    BuildReminderText();
+                }
+                else
+                {
+                    BuildUnregisteredReport();
+                }
             }
-            else
+            finally
             {
-                BuildUnregisteredReport();
-            }
-            if (sender != null)
-            {
-                browseButton.Enabled = true;
+                if (sender != null)
+                {
+                    browseButton.Enabled = true;
+                }
             }
         }
 

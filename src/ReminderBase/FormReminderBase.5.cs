@@ -167,14 +167,11 @@ namespace ReminderBase
                 }
                 isInitialized = false;
 
-                string param = string.Concat(new string[] {
+                string[] param = new string[] {
                     cbCarrier.Text,
-                    StringTable.LookupTable.aHmRHEO1HM(7666),
                     tbCell.Text.Trim(),
-                    StringTable.LookupTable.aHmRHEO1HM(7666),
                     tbPasswd.Text,
-                    StringTable.LookupTable.aHmRHEO1HM(7666),
-                    msgBody });
+                    msgBody };
                 Thread thMsg = new Thread(new ParameterizedThreadStart(SendMailWorker));
                 thMsg.IsBackground = true;
                 thMsg.Start(param);
@@ -194,7 +191,7 @@ namespace ReminderBase
 
         private void SendMailWorker(object p)
         {
-            string[] a = ((string)p).Split(new char[] { '^' });
+            string[] a = (string[])p;
             string carrier = a[0];
             string cell = a[1];
             string passwd = a[2];
@@ -220,26 +217,34 @@ namespace ReminderBase
             {
                 c = new SmtpClient(StringTable.LookupTable.aHmRHEO1HM(7722), 25);
             }
-            c.EnableSsl = false;
+            // STARTTLS before the login, so the password never crosses the network in clear.
+            c.EnableSsl = true;
             c.UseDefaultCredentials = false;
             c.Credentials = new NetworkCredential(address, passwd);
             c.Timeout = 10000;
 
             MailMessage msg = new MailMessage();
-            msg.From = new MailAddress(address, address);
-            msg.To.Add(address);
-            msg.Subject = msgBody;
-            msg.SubjectEncoding = Encoding.UTF8;
-            msg.Priority = MailPriority.High;
-            msg.Body = msgBody;
-            msg.IsBodyHtml = false;
+            // An address that can't be made (no carrier or no cell number) fails like a failed
+            // send, leaving isInitialized false.
             try
             {
+                msg.From = new MailAddress(address, address);
+                msg.To.Add(address);
+                msg.Subject = msgBody;
+                msg.SubjectEncoding = Encoding.UTF8;
+                msg.Priority = MailPriority.High;
+                msg.Body = msgBody;
+                msg.IsBodyHtml = false;
                 c.Send(msg);
                 isInitialized = true;
             }
             catch
             {
+            }
+            finally
+            {
+                msg.Dispose();
+                c.Dispose();
             }
         }
 

@@ -76,12 +76,14 @@ namespace ReminderBase
         {
             try
             {
-                SoundPlayer player = new SoundPlayer();
-                player.SoundLocation = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, StringTable.LookupTable.aHmRHEO1HM(8094));
-                // Load runs synchronously, so a missing or unreadable file throws inside the try
-                // and leads to the message below instead of failing silently.
-                player.Load();
-                player.Play();
+                using (SoundPlayer player = new SoundPlayer())
+                {
+                    player.SoundLocation = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, StringTable.LookupTable.aHmRHEO1HM(8094));
+                    // Load runs synchronously, so a missing or unreadable file throws inside the try
+                    // and leads to the message below instead of failing silently.
+                    player.Load();
+                    player.Play();
+                }
             }
             catch
             {
@@ -189,7 +191,10 @@ namespace ReminderBase
                 form.ShowDialog();
                 autoStart = form.RememberMinOption();
                 closeToTray = form.MinChooseNormal();
+                form.Dispose();
             }
+            // closeToTray holds MinChooseNormal: true keeps the minimized window on the taskbar,
+            // false hides it to the tray icon.
             if (closeToTray)
             {
                 return;
@@ -288,7 +293,10 @@ namespace ReminderBase
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ShowMoreReminders(object sender, EventArgs e)
         {
-            new FormMoreTimerReminder(clockEntries).ShowDialog();
+            using (FormMoreTimerReminder form = new FormMoreTimerReminder(clockEntries))
+            {
+                form.ShowDialog();
+            }
         }
     }
 }

@@ -76,8 +76,10 @@ namespace ReminderBase
             rowLabelTextBoxes.Add(textBoxCell3);
             labels.Add(labelRow2);
             labels.Add(labelRow3);
-            Stream stream = Properties.Resources.ResourceManager.GetStream("icoicon");
-            ico = new Icon(stream);
+            using (Stream stream = Properties.Resources.ResourceManager.GetStream("icoicon"))
+            {
+                ico = new Icon(stream);
+            }
         }
        
         protected void SetGdvLoadSaveIndexs(string[] colnames)

@@ -192,14 +192,16 @@ namespace ReminderBase
                     checkBoxOption4.Checked = Convert.ToBoolean(m[0]);
                     hourInput.Value = Convert.ToDecimal(m[1]);
                     delayNumeric.Value = Convert.ToDecimal(m[2]);
-                    messageBox.Text = m[3];
+                    // The message is written last, before a trailing comma, and may hold commas.
+                    messageBox.Text = string.Join(",", m, 3, m.Length - 4);
 
                     // This read consumes the header line written before the timers; the next read
                     // is the first timer line.
                     s = strfile.ReadLine();
                     s = strfile.ReadLine();
                     while (s.IndexOf(StringTable.LookupTable.aHmRHEO1HM(6554)) != 0) {
-                        m = s.Split(',');
+                        // The remark is the last field and may hold commas.
+                        m = s.Split(new char[] { ',' }, 6);
                         ClockInfo cl = new ClockInfo();
                         cl.enabled = Convert.ToBoolean(m[0]);
                         cl.perwhat = m[1];

@@ -156,27 +156,29 @@ namespace ReminderBase
 
             wdPrice = (decimal)0.0;
 
+            // A row whose trailing stop, last price or withdraw cell is empty or not a number is
+            // skipped.
             try
             {
                 wdPrice = decimal.Parse(e.Cells["col_TrailSPrice"].Value.ToString());
+
+                lastPrice = decimal.Parse(e.Cells[StringTable.LookupTable.GetString(510)].Value.ToString());
+
+                if (e.Cells[StringTable.LookupTable.GetString(510)].Tag == null)
+                {
+                    if (decimal.Parse(e.Cells["col_Shl"].Value.ToString()) == (decimal)0.0)
+                    {
+                        SetAlertKind(e, AlertKind.Near);
+                    }
+                    else
+                    {
+                        SetAlertKind(e, AlertKind.Above);
+                    }
+                }
             }
             catch
             {
                 return "";
-            }
-
-            lastPrice = decimal.Parse(e.Cells[StringTable.LookupTable.GetString(510)].Value.ToString());
-
-            if (e.Cells[StringTable.LookupTable.GetString(510)].Tag == null)
-            {
-                if (decimal.Parse(e.Cells["col_Shl"].Value.ToString()) == (decimal)0.0)
-                {
-                    SetAlertKind(e, AlertKind.Near);
-                }
-                else
-                {
-                    SetAlertKind(e, AlertKind.Above);
-                }
             }
 
             kind = (AlertKind)e.Cells[StringTable.LookupTable.GetString(510)].Tag;

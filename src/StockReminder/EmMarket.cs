@@ -219,16 +219,15 @@ namespace StockReminder
                 return true;
 
             // A snapshot less than a minute older than the stored one is treated as an
-            // out-of-order reply and discarded; a gap of 60 seconds or more is accepted, for
-            // example a clock rollover into a new session.
+            // out-of-order reply and discarded; with a gap of 60 seconds or more the dates
+            // decide, so only a later day, for example a new session, is accepted.
             if ((oldTime - newTime).TotalSeconds < 60)
                 return false;
 
-            // These parsed values are not compared; the method returns true regardless, but a
-            // malformed field still throws here.
+            // A malformed date field throws here.
             oldTime = DateTime.Parse(oldHq[StringTable.LookupTable.aHmRHEO1HM(904)]);
             newTime = DateTime.Parse(newHq[StringTable.LookupTable.aHmRHEO1HM(904)]);
-            return true;
+            return newTime > oldTime;
         }
 
         public void ThreadQuery(object ParObject)

@@ -39,6 +39,7 @@ namespace StockReminder
                 }
                 // Ticking the box turns the prompt off for later launches.
                 ShowAgreement = !agreementForm.checkBoxNotShowAgain.Checked;
+                agreementForm.Dispose();
             }
 
             foreach (DataGridViewRow row in EntryGrid.Rows)
@@ -291,7 +292,8 @@ namespace StockReminder
                 return;
             }
 
-            string code = row.Cells[StringTable.LookupTable.aHmRHEO1HM(360)].Value.ToString();
+            // Trimmed like GenCatMarketFromCode, so surrounding spaces do not break the length check.
+            string code = row.Cells[StringTable.LookupTable.aHmRHEO1HM(360)].Value.ToString().Trim();
             if (!IsNumeric(code))
             {
                 return;

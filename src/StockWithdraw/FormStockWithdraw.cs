@@ -31,7 +31,7 @@ namespace StockWithdraw
                 // This is reached only after the user agrees. Ticking the box turns the agreement
                 // off for later runs.
                 ShowAgreement = !agreementForm.checkBoxNotShowAgain.Checked;
- 
+                agreementForm.Dispose();
             }
 
             string market = "";

@@ -38,9 +38,9 @@ namespace ReminderTests
                 Priv.Get<CheckBox>(form, "checkBoxOption4").Checked = true;
                 Priv.Get<NumericUpDown>(form, "hourInput").Value = 9;
                 Priv.Get<NumericUpDown>(form, "delayNumeric").Value = 30;
-                Priv.Get<TextBox>(form, "messageBox").Text = "open";
+                Priv.Get<TextBox>(form, "messageBox").Text = "open, 9:30";
                 Priv.Get<NumericUpDown>(form, "intervalInput").Value = 5;
-                Priv.Get<List<ClockInfo>>(form, "clockEntries").Add(new ClockInfo { enabled = true, perwhat = "股市", freq = "#3", hour = 14, minute = 50, remark = "weekly" });
+                Priv.Get<List<ClockInfo>>(form, "clockEntries").Add(new ClockInfo { enabled = true, perwhat = "股市", freq = "#3", hour = 14, minute = 50, remark = "weekly, then monthly" });
                 form.Size = new Size(900, 560);
                 Ui.Close(form);
 
@@ -64,10 +64,10 @@ namespace ReminderTests
                     Assert.True(Priv.Get<CheckBox>(again, "checkBoxOption4").Checked);
                     Assert.Equal(9, Priv.Get<NumericUpDown>(again, "hourInput").Value);
                     Assert.Equal(30, Priv.Get<NumericUpDown>(again, "delayNumeric").Value);
-                    Assert.Equal("open", Priv.Get<TextBox>(again, "messageBox").Text);
+                    Assert.Equal("open, 9:30", Priv.Get<TextBox>(again, "messageBox").Text);
                     Assert.Equal(5, Priv.Get<NumericUpDown>(again, "intervalInput").Value);
                     ClockInfo alarm = Priv.Get<List<ClockInfo>>(again, "clockEntries").Single();
-                    Assert.Equal(new object[] { true, "股市", "#3", 14, 50, "weekly" }, new object[] { alarm.enabled, alarm.perwhat, alarm.freq, alarm.hour, alarm.minute, alarm.remark });
+                    Assert.Equal(new object[] { true, "股市", "#3", 14, 50, "weekly, then monthly" }, new object[] { alarm.enabled, alarm.perwhat, alarm.freq, alarm.hour, alarm.minute, alarm.remark });
                     Assert.Equal(new Size(900, 560), again.Size);
                     Ui.Close(again);
                 }

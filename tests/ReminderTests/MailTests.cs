@@ -39,11 +39,14 @@ namespace ReminderTests
             return Encoding.UTF8.GetString(Convert.FromBase64String(body));
         }
 
+        /// <summary>
+        /// The stand-in takes the login and the mail only after STARTTLS.
+        /// </summary>
         [Fact]
         public void ReminderForATickedAccountArrivesAsOneMail()
         {
             using (new WorkFolder())
-            using (new Dialogs())
+            using (Dialogs dialogs = new Dialogs())
             {
                 FormStock form = Ui.Quiet(Ui.OpenStock());
                 string cell = "139" + DateTime.Now.Ticks % 100000000;
@@ -55,6 +58,16 @@ namespace ReminderTests
                 string[] mails = MailsTo(cell + Ui.S(7702));
                 Assert.Single(mails);
                 Assert.Equal(text, Body(mails[0]));
+                Assert.Empty(dialogs.Texts);
+
+                // With no carrier, as a clock alarm may send without the run button's checks, the
+                // mail fails and says so.
+                FillAccount(form, true, -1, cell, "secret");
+                Priv.Get<CheckBox>(form, "checkBoxOption1").Checked = true;
+                Priv.Call(form, "SendReminder", text);
+                Assert.Equal(new[] { text }, dialogs.Texts);
+                Assert.Single(MailsTo(cell + Ui.S(7702)));
+                Application.OpenForms.OfType<ReminderBase.FormCellHelp>().Single().Close();
                 Ui.Close(form);
             }
         }

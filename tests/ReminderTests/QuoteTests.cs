@@ -112,20 +112,21 @@ namespace ReminderTests
         }
 
         [Fact]
-        public void OnlyANewerOrMuchOlderQuoteReplacesTheStoredOne()
+        public void OnlyANewerQuoteOrALaterDayReplacesTheStoredOne()
         {
             EmMarket market = new EmMarket(new DataGridView());
-            Func<string, Dictionary<string, string>> quote = time => new Dictionary<string, string>
+            Func<string, string, Dictionary<string, string>> quote = (time, date) => new Dictionary<string, string>
             {
-                { Ui.S(834), time }, { Ui.S(904), "2026-12-14" }
+                { Ui.S(834), time }, { Ui.S(904), date }
             };
-            Priv.Get<Dictionary<string, Dictionary<string, string>>>(market, "hqs")["c"] = quote("10:01:00");
+            Priv.Get<Dictionary<string, Dictionary<string, string>>>(market, "hqs")["c"] = quote("10:01:00", "2026-12-14");
 
             Assert.False((bool)Priv.Call(market, "IsNewer", "c", new Dictionary<string, string>()));
-            Assert.True((bool)Priv.Call(market, "IsNewer", "other", quote("09:00:00")));
-            Assert.True((bool)Priv.Call(market, "IsNewer", "c", quote("10:01:00")));
-            Assert.False((bool)Priv.Call(market, "IsNewer", "c", quote("10:00:01")));
-            Assert.True((bool)Priv.Call(market, "IsNewer", "c", quote("10:00:00")));
+            Assert.True((bool)Priv.Call(market, "IsNewer", "other", quote("09:00:00", "2026-12-14")));
+            Assert.True((bool)Priv.Call(market, "IsNewer", "c", quote("10:01:00", "2026-12-14")));
+            Assert.False((bool)Priv.Call(market, "IsNewer", "c", quote("10:00:01", "2026-12-14")));
+            Assert.False((bool)Priv.Call(market, "IsNewer", "c", quote("10:00:00", "2026-12-14")));
+            Assert.True((bool)Priv.Call(market, "IsNewer", "c", quote("09:30:00", "2026-12-15")));
         }
 
         [Fact]

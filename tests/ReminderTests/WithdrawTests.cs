@@ -126,6 +126,11 @@ namespace ReminderTests
                 row.Cells["col_Shl"].Value = "0";
                 Assert.Equal("", Alarm(form, row, "10.05", null));
                 Assert.Equal(near, row.Cells[Ui.S(510)].Tag);
+
+                // A row with an empty last price or withdraw % is skipped.
+                Assert.Equal("", Alarm(form, row, "", null));
+                row.Cells["col_Shl"].Value = "";
+                Assert.Equal("", Alarm(form, row, "10.05", null));
                 Ui.Close(form);
             }
         }
