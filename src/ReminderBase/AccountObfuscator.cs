@@ -9,12 +9,12 @@ namespace ReminderBase
     /// </summary>
     internal static class AccountObfuscator
     {
-        public static string 隐(string key, string text)
+        public static string Hide(string key, string text)
         {
             return Convert.ToBase64String(Mix(key, Encoding.UTF8.GetBytes(text)));
         }
 
-        public static string 恢(string key, string text)
+        public static string Restore(string key, string text)
         {
             return Encoding.UTF8.GetString(Mix(key, Convert.FromBase64String(text)));
         }

@@ -96,7 +96,7 @@ namespace ReminderBase
                 TextBox tbpw = rowLabelTextBoxes[i];
                 ComboBox cb = cbCarriers[i];
                 TextBox txname = tbPasswds[i];
-                string sname = AccountObfuscator.隐(G53nAcynatOmUSX3D2U(), txname.Text);
+                string sname = AccountObfuscator.Hide(PasswordKey(), txname.Text);
                 
                 bool ch = chk.Checked;
                 mySet = ch.ToString() + ",";
@@ -227,7 +227,7 @@ namespace ReminderBase
                         chk.Checked = Convert.ToBoolean(m[0]);
                         cb.Text = m[1];
                         txbh.Text = m[2];
-                        txname.Text = AccountObfuscator.恢(G53nAcynatOmUSX3D2U(), m[3]);
+                        txname.Text = AccountObfuscator.Restore(PasswordKey(), m[3]);
                         tbpw.Text = m[4];
                     }
 
@@ -279,7 +279,7 @@ namespace ReminderBase
         /// The key that hides the saved passwords.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private string G53nAcynatOmUSX3D2U()
+        private string PasswordKey()
         {
             return regchecksufix;
         }

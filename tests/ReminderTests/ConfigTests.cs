@@ -80,11 +80,11 @@ namespace ReminderTests
             Type obfuscator = typeof(FormReminderBase).Assembly.GetType("ReminderBase.AccountObfuscator");
             foreach (string key in new[] { "", "[2062]" })
             {
-                string hidden = (string)Priv.CallStatic(obfuscator, "隐", key, "pa,ss\n密码");
+                string hidden = (string)Priv.CallStatic(obfuscator, "Hide", key, "pa,ss\n密码");
                 Assert.NotEqual("pa,ss\n密码", hidden);
                 Assert.DoesNotContain(",", hidden);
                 Assert.DoesNotContain("\n", hidden);
-                Assert.Equal("pa,ss\n密码", Priv.CallStatic(obfuscator, "恢", key, hidden));
+                Assert.Equal("pa,ss\n密码", Priv.CallStatic(obfuscator, "Restore", key, hidden));
             }
         }
 
