@@ -62,19 +62,19 @@ namespace ReminderBase
                 mySet = restoredWidth + "," + restoredHeight;
             strfile.WriteLine(mySet);
 
-            mySet = checkBoxEnabled.Checked + ",";
-            mySet = mySet + checkBoxAutoStart.Checked + ",";
+            mySet = checkBoxShowMessage.Checked + ",";
+            mySet = mySet + checkBoxPlaySound.Checked + ",";
             mySet = mySet + this.numericUpDownRangeRatio.Value + ",";
             strfile.WriteLine(mySet);
 
-            mySet = autoStart + ",";
-            mySet = mySet + closeToTray + ",";
+            mySet = rememberMinOption + ",";
+            mySet = mySet + minimizeToTaskbar + ",";
             strfile.WriteLine(mySet);
 
-            mySet = checkBoxOption4.Checked + ",";
+            mySet = checkBoxClock.Checked + ",";
             mySet = mySet + this.hourInput.Value + ",";
-            mySet = mySet + this.delayNumeric.Value + ",";
-            mySet = mySet + this.messageBox.Text + ",";
+            mySet = mySet + this.minuteInput.Value + ",";
+            mySet = mySet + this.clockMessageInput.Text + ",";
             strfile.WriteLine(mySet);
 
             strfile.WriteLine(StringTable.LookupTable.aHmRHEO1HM(7938));
@@ -93,17 +93,17 @@ namespace ReminderBase
             for (int i = 0; i < checkBoxes.Count; i++) {
                 CheckBox chk = checkBoxes[i];
                 TextBox txbh = tbCells[i];
-                TextBox tbpw = rowLabelTextBoxes[i];
+                TextBox tbRegCode = rowLabelTextBoxes[i];
                 ComboBox cb = cbCarriers[i];
-                TextBox txname = tbPasswds[i];
-                string sname = AccountObfuscator.Hide(PasswordKey(), txname.Text);
+                TextBox tbPasswd = tbPasswds[i];
+                string hiddenPasswd = AccountObfuscator.Hide(PasswordKey(), tbPasswd.Text);
                 
                 bool ch = chk.Checked;
                 mySet = ch.ToString() + ",";
                 mySet = mySet + cb.Text + ",";
                 mySet = mySet + txbh.Text + ",";
-                mySet = mySet + sname + ",";
-                mySet = mySet + tbpw.Text;
+                mySet = mySet + hiddenPasswd + ",";
+                mySet = mySet + tbRegCode.Text;
                 strfile.WriteLine(mySet);
             }
 
@@ -149,9 +149,9 @@ namespace ReminderBase
             // Moves three controls right by 30, 60 and 90 pixels to fill the space left by hiding
             // panelTop.
             const int x = 30;
-            this.checkBoxAutoStart.Location = new Point(checkBoxAutoStart.Location.X + x, checkBoxAutoStart.Location.Y);
-            this.addRowButton.Location = new Point(addRowButton.Location.X + x * 2, addRowButton.Location.Y);
-            this.buttonCancel.Location = new Point(buttonCancel.Location.X + x * 3, buttonCancel.Location.Y);
+            this.checkBoxPlaySound.Location = new Point(checkBoxPlaySound.Location.X + x, checkBoxPlaySound.Location.Y);
+            this.buttonTestSound.Location = new Point(buttonTestSound.Location.X + x * 2, buttonTestSound.Location.Y);
+            this.buttonChooseSound.Location = new Point(buttonChooseSound.Location.X + x * 3, buttonChooseSound.Location.Y);
             panelTop.Visible = false;
         }
 
@@ -178,22 +178,22 @@ namespace ReminderBase
 
                     s = strfile.ReadLine();
                     m = s.Split(',');
-                    checkBoxEnabled.Checked = Convert.ToBoolean(m[0]);
-                    checkBoxAutoStart.Checked = Convert.ToBoolean(m[1]);
+                    checkBoxShowMessage.Checked = Convert.ToBoolean(m[0]);
+                    checkBoxPlaySound.Checked = Convert.ToBoolean(m[1]);
                     numericUpDownRangeRatio.Value = Convert.ToDecimal(m[2]);
 
                     s = strfile.ReadLine();
                     m = s.Split(',');
-                    closeToTray = Convert.ToBoolean(m[1]);
-                    autoStart = Convert.ToBoolean(m[0]);
+                    minimizeToTaskbar = Convert.ToBoolean(m[1]);
+                    rememberMinOption = Convert.ToBoolean(m[0]);
 
                     s = strfile.ReadLine();
                     m = s.Split(',');
-                    checkBoxOption4.Checked = Convert.ToBoolean(m[0]);
+                    checkBoxClock.Checked = Convert.ToBoolean(m[0]);
                     hourInput.Value = Convert.ToDecimal(m[1]);
-                    delayNumeric.Value = Convert.ToDecimal(m[2]);
+                    minuteInput.Value = Convert.ToDecimal(m[2]);
                     // The message is written last, before a trailing comma, and may hold commas.
-                    messageBox.Text = string.Join(",", m, 3, m.Length - 4);
+                    clockMessageInput.Text = string.Join(",", m, 3, m.Length - 4);
 
                     // This read consumes the header line written before the timers; the next read
                     // is the first timer line.
@@ -218,17 +218,17 @@ namespace ReminderBase
                     for (int i = 0; i < checkBoxes.Count; i++) {
                         var chk = checkBoxes[i];
                         var txbh = tbCells[i];
-                        var tbpw = rowLabelTextBoxes[i];
+                        var tbRegCode = rowLabelTextBoxes[i];
                         var cb = cbCarriers[i];
-                        var txname = tbPasswds[i];
+                        var tbPasswd = tbPasswds[i];
 
                         s = strfile.ReadLine();
                         m = s.Split(',');
                         chk.Checked = Convert.ToBoolean(m[0]);
                         cb.Text = m[1];
                         txbh.Text = m[2];
-                        txname.Text = AccountObfuscator.Restore(PasswordKey(), m[3]);
-                        tbpw.Text = m[4];
+                        tbPasswd.Text = AccountObfuscator.Restore(PasswordKey(), m[3]);
+                        tbRegCode.Text = m[4];
                     }
 
                     s = strfile.ReadLine();

@@ -38,7 +38,7 @@ namespace ReminderBase
             this.labelPasswd2 = new System.Windows.Forms.Label();
             this.labelRow2 = new System.Windows.Forms.Label();
             this.panelSettings = new System.Windows.Forms.Panel();
-            this.checkBoxOption1 = new System.Windows.Forms.CheckBox();
+            this.checkBoxShowMailFailure = new System.Windows.Forms.CheckBox();
             this.linkLabelHelp = new System.Windows.Forms.LinkLabel();
             this.labelHint = new System.Windows.Forms.Label();
             this.checkBoxOption2 = new System.Windows.Forms.CheckBox();
@@ -47,33 +47,33 @@ namespace ReminderBase
             this.textBoxPasswd3 = new System.Windows.Forms.TextBox();
             this.textBoxCell3 = new System.Windows.Forms.TextBox();
             this.labelRow3 = new System.Windows.Forms.Label();
-            this.buttonCancel = new System.Windows.Forms.Button();
-            this.checkBoxEnabled = new System.Windows.Forms.CheckBox();
-            this.addRowButton = new System.Windows.Forms.Button();
-            this.checkBoxAutoStart = new System.Windows.Forms.CheckBox();
+            this.buttonChooseSound = new System.Windows.Forms.Button();
+            this.checkBoxShowMessage = new System.Windows.Forms.CheckBox();
+            this.buttonTestSound = new System.Windows.Forms.Button();
+            this.checkBoxPlaySound = new System.Windows.Forms.CheckBox();
             this.labelStatus = new System.Windows.Forms.Label();
             this.intervalInput = new System.Windows.Forms.NumericUpDown();
-            this.applyCheckBox = new System.Windows.Forms.CheckBox();
-            this.browseButton = new System.Windows.Forms.Button();
+            this.checkBoxAutoRun = new System.Windows.Forms.CheckBox();
+            this.buttonRun = new System.Windows.Forms.Button();
             this.labelMessage = new System.Windows.Forms.Label();
             this.label6 = new System.Windows.Forms.Label();
             this.reminderTimer = new System.Windows.Forms.Timer(this.components);
             this.openFileDialog = new System.Windows.Forms.OpenFileDialog();
             this.labelFile = new System.Windows.Forms.Label();
-            this.autoSendCheckBox = new System.Windows.Forms.CheckBox();
-            this.buttonTest = new System.Windows.Forms.Button();
-            this.buttonReset = new System.Windows.Forms.Button();
+            this.checkBoxShowReadFailures = new System.Windows.Forms.CheckBox();
+            this.buttonMoveUp = new System.Windows.Forms.Button();
+            this.buttonMoveDown = new System.Windows.Forms.Button();
             this.notifyIcon1 = new System.Windows.Forms.NotifyIcon(this.components);
-            this.checkBoxOption4 = new System.Windows.Forms.CheckBox();
+            this.checkBoxClock = new System.Windows.Forms.CheckBox();
             this.labelNote = new System.Windows.Forms.Label();
-            this.messageBox = new System.Windows.Forms.TextBox();
+            this.clockMessageInput = new System.Windows.Forms.TextBox();
             this.panelClock = new System.Windows.Forms.Panel();
-            this.delayNumeric = new System.Windows.Forms.NumericUpDown();
+            this.minuteInput = new System.Windows.Forms.NumericUpDown();
             this.hourInput = new System.Windows.Forms.NumericUpDown();
             this.labelCountdown = new System.Windows.Forms.Label();
             this.clockTimer = new System.Windows.Forms.Timer(this.components);
             this.buttonMessage = new System.Windows.Forms.Button();
-            this.buttonClose = new System.Windows.Forms.Button();
+            this.buttonMoreReminders = new System.Windows.Forms.Button();
             this.checkTimer = new System.Windows.Forms.Timer(this.components);
             this.groupBoxMain.SuspendLayout();
             this.panelTop.SuspendLayout();
@@ -83,7 +83,7 @@ namespace ReminderBase
             this.panelSettings.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.intervalInput)).BeginInit();
             this.panelClock.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.delayNumeric)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.minuteInput)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.hourInput)).BeginInit();
             this.SuspendLayout();
             // 
@@ -91,10 +91,10 @@ namespace ReminderBase
             // 
             this.groupBoxMain.Controls.Add(this.panelTop);
             this.groupBoxMain.Controls.Add(this.groupBoxPasswords);
-            this.groupBoxMain.Controls.Add(this.buttonCancel);
-            this.groupBoxMain.Controls.Add(this.checkBoxEnabled);
-            this.groupBoxMain.Controls.Add(this.addRowButton);
-            this.groupBoxMain.Controls.Add(this.checkBoxAutoStart);
+            this.groupBoxMain.Controls.Add(this.buttonChooseSound);
+            this.groupBoxMain.Controls.Add(this.checkBoxShowMessage);
+            this.groupBoxMain.Controls.Add(this.buttonTestSound);
+            this.groupBoxMain.Controls.Add(this.checkBoxPlaySound);
             this.groupBoxMain.Font = new System.Drawing.Font(StringTable.LookupTable.GetString(3218), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.groupBoxMain.Location = new System.Drawing.Point(12, 0);
             this.groupBoxMain.Name = StringTable.LookupTable.GetString(8256);
@@ -335,7 +335,7 @@ namespace ReminderBase
             // 
             // panelSettings
             // 
-            this.panelSettings.Controls.Add(this.checkBoxOption1);
+            this.panelSettings.Controls.Add(this.checkBoxShowMailFailure);
             this.panelSettings.Controls.Add(this.linkLabelHelp);
             this.panelSettings.Controls.Add(this.labelHint);
             this.panelSettings.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -346,17 +346,17 @@ namespace ReminderBase
             this.panelSettings.Size = new System.Drawing.Size(178, 96);
             this.panelSettings.TabIndex = 16;
             // 
-            // checkBoxOption1
+            // checkBoxShowMailFailure
             // 
-            this.checkBoxOption1.AutoSize = true;
-            this.checkBoxOption1.Checked = true;
-            this.checkBoxOption1.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.checkBoxOption1.Location = new System.Drawing.Point(6, 73);
-            this.checkBoxOption1.Name = StringTable.LookupTable.GetString(8882);
-            this.checkBoxOption1.Size = new System.Drawing.Size(158, 17);
-            this.checkBoxOption1.TabIndex = 19;
-            this.checkBoxOption1.Text = StringTable.LookupTable.GetString(8934);
-            this.checkBoxOption1.UseVisualStyleBackColor = true;
+            this.checkBoxShowMailFailure.AutoSize = true;
+            this.checkBoxShowMailFailure.Checked = true;
+            this.checkBoxShowMailFailure.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.checkBoxShowMailFailure.Location = new System.Drawing.Point(6, 73);
+            this.checkBoxShowMailFailure.Name = StringTable.LookupTable.GetString(8882);
+            this.checkBoxShowMailFailure.Size = new System.Drawing.Size(158, 17);
+            this.checkBoxShowMailFailure.TabIndex = 19;
+            this.checkBoxShowMailFailure.Text = StringTable.LookupTable.GetString(8934);
+            this.checkBoxShowMailFailure.UseVisualStyleBackColor = true;
             // 
             // linkLabelHelp
             // 
@@ -441,48 +441,48 @@ namespace ReminderBase
             this.labelRow3.TabIndex = 15;
             this.labelRow3.Text = StringTable.LookupTable.GetString(6862);
             // 
-            // buttonCancel
+            // buttonChooseSound
             // 
-            this.buttonCancel.Location = new System.Drawing.Point(269, 17);
-            this.buttonCancel.Name = StringTable.LookupTable.GetString(9214);
-            this.buttonCancel.Size = new System.Drawing.Size(81, 23);
-            this.buttonCancel.TabIndex = 10;
-            this.buttonCancel.Text = StringTable.LookupTable.GetString(9246);
-            this.buttonCancel.UseVisualStyleBackColor = true;
-            this.buttonCancel.Click += new System.EventHandler(this.BrowseSoundFile);
+            this.buttonChooseSound.Location = new System.Drawing.Point(269, 17);
+            this.buttonChooseSound.Name = StringTable.LookupTable.GetString(9214);
+            this.buttonChooseSound.Size = new System.Drawing.Size(81, 23);
+            this.buttonChooseSound.TabIndex = 10;
+            this.buttonChooseSound.Text = StringTable.LookupTable.GetString(9246);
+            this.buttonChooseSound.UseVisualStyleBackColor = true;
+            this.buttonChooseSound.Click += new System.EventHandler(this.BrowseSoundFile);
             // 
-            // checkBoxEnabled
+            // checkBoxShowMessage
             // 
-            this.checkBoxEnabled.AutoSize = true;
-            this.checkBoxEnabled.Font = new System.Drawing.Font(StringTable.LookupTable.GetString(3218), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.checkBoxEnabled.Location = new System.Drawing.Point(22, 19);
-            this.checkBoxEnabled.Name = StringTable.LookupTable.GetString(9258);
-            this.checkBoxEnabled.Size = new System.Drawing.Size(74, 19);
-            this.checkBoxEnabled.TabIndex = 13;
-            this.checkBoxEnabled.Text = StringTable.LookupTable.GetString(9296);
-            this.checkBoxEnabled.UseVisualStyleBackColor = true;
+            this.checkBoxShowMessage.AutoSize = true;
+            this.checkBoxShowMessage.Font = new System.Drawing.Font(StringTable.LookupTable.GetString(3218), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.checkBoxShowMessage.Location = new System.Drawing.Point(22, 19);
+            this.checkBoxShowMessage.Name = StringTable.LookupTable.GetString(9258);
+            this.checkBoxShowMessage.Size = new System.Drawing.Size(74, 19);
+            this.checkBoxShowMessage.TabIndex = 13;
+            this.checkBoxShowMessage.Text = StringTable.LookupTable.GetString(9296);
+            this.checkBoxShowMessage.UseVisualStyleBackColor = true;
             // 
-            // addRowButton
+            // buttonTestSound
             // 
-            this.addRowButton.Location = new System.Drawing.Point(180, 17);
-            this.addRowButton.Name = StringTable.LookupTable.GetString(9308);
-            this.addRowButton.Size = new System.Drawing.Size(84, 23);
-            this.addRowButton.TabIndex = 1;
-            this.addRowButton.Text = StringTable.LookupTable.GetString(9340);
-            this.addRowButton.UseVisualStyleBackColor = true;
-            this.addRowButton.Click += new System.EventHandler(this.PlaySound);
+            this.buttonTestSound.Location = new System.Drawing.Point(180, 17);
+            this.buttonTestSound.Name = StringTable.LookupTable.GetString(9308);
+            this.buttonTestSound.Size = new System.Drawing.Size(84, 23);
+            this.buttonTestSound.TabIndex = 1;
+            this.buttonTestSound.Text = StringTable.LookupTable.GetString(9340);
+            this.buttonTestSound.UseVisualStyleBackColor = true;
+            this.buttonTestSound.Click += new System.EventHandler(this.PlaySound);
             // 
-            // checkBoxAutoStart
+            // checkBoxPlaySound
             // 
-            this.checkBoxAutoStart.AutoSize = true;
-            this.checkBoxAutoStart.Checked = true;
-            this.checkBoxAutoStart.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.checkBoxAutoStart.Location = new System.Drawing.Point(102, 20);
-            this.checkBoxAutoStart.Name = StringTable.LookupTable.GetString(9352);
-            this.checkBoxAutoStart.Size = new System.Drawing.Size(74, 17);
-            this.checkBoxAutoStart.TabIndex = 13;
-            this.checkBoxAutoStart.Text = StringTable.LookupTable.GetString(9390);
-            this.checkBoxAutoStart.UseVisualStyleBackColor = true;
+            this.checkBoxPlaySound.AutoSize = true;
+            this.checkBoxPlaySound.Checked = true;
+            this.checkBoxPlaySound.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.checkBoxPlaySound.Location = new System.Drawing.Point(102, 20);
+            this.checkBoxPlaySound.Name = StringTable.LookupTable.GetString(9352);
+            this.checkBoxPlaySound.Size = new System.Drawing.Size(74, 17);
+            this.checkBoxPlaySound.TabIndex = 13;
+            this.checkBoxPlaySound.Text = StringTable.LookupTable.GetString(9390);
+            this.checkBoxPlaySound.UseVisualStyleBackColor = true;
             // 
             // labelStatus
             // 
@@ -521,26 +521,26 @@ namespace ReminderBase
             0,
             0});
             // 
-            // applyCheckBox
+            // checkBoxAutoRun
             // 
-            this.applyCheckBox.AutoSize = true;
-            this.applyCheckBox.Location = new System.Drawing.Point(741, 191);
-            this.applyCheckBox.Name = StringTable.LookupTable.GetString(9474);
-            this.applyCheckBox.Size = new System.Drawing.Size(74, 17);
-            this.applyCheckBox.TabIndex = 8;
-            this.applyCheckBox.Text = StringTable.LookupTable.GetString(9516);
-            this.applyCheckBox.UseVisualStyleBackColor = true;
-            this.applyCheckBox.CheckedChanged += new System.EventHandler(this.RefreshControlStates);
+            this.checkBoxAutoRun.AutoSize = true;
+            this.checkBoxAutoRun.Location = new System.Drawing.Point(741, 191);
+            this.checkBoxAutoRun.Name = StringTable.LookupTable.GetString(9474);
+            this.checkBoxAutoRun.Size = new System.Drawing.Size(74, 17);
+            this.checkBoxAutoRun.TabIndex = 8;
+            this.checkBoxAutoRun.Text = StringTable.LookupTable.GetString(9516);
+            this.checkBoxAutoRun.UseVisualStyleBackColor = true;
+            this.checkBoxAutoRun.CheckedChanged += new System.EventHandler(this.RefreshControlStates);
             // 
-            // browseButton
+            // buttonRun
             // 
-            this.browseButton.Location = new System.Drawing.Point(739, 162);
-            this.browseButton.Name = StringTable.LookupTable.GetString(9528);
-            this.browseButton.Size = new System.Drawing.Size(67, 23);
-            this.browseButton.TabIndex = 1;
-            this.browseButton.Text = StringTable.LookupTable.GetString(9558);
-            this.browseButton.UseVisualStyleBackColor = true;
-            this.browseButton.Click += new System.EventHandler(this.RunButtonClick);
+            this.buttonRun.Location = new System.Drawing.Point(739, 162);
+            this.buttonRun.Name = StringTable.LookupTable.GetString(9528);
+            this.buttonRun.Size = new System.Drawing.Size(67, 23);
+            this.buttonRun.TabIndex = 1;
+            this.buttonRun.Text = StringTable.LookupTable.GetString(9558);
+            this.buttonRun.UseVisualStyleBackColor = true;
+            this.buttonRun.Click += new System.EventHandler(this.RunButtonClick);
             // 
             // labelMessage
             // 
@@ -562,7 +562,7 @@ namespace ReminderBase
             // 
             // reminderTimer
             // 
-            this.reminderTimer.Tick += new System.EventHandler(this.ToggleReminderTimer);
+            this.reminderTimer.Tick += new System.EventHandler(this.HandleReminderTick);
             // 
             // openFileDialog
             // 
@@ -577,55 +577,55 @@ namespace ReminderBase
             this.labelFile.TabIndex = 10;
             this.labelFile.Text = StringTable.LookupTable.GetString(9920);
             // 
-            // autoSendCheckBox
+            // checkBoxShowReadFailures
             // 
-            this.autoSendCheckBox.AutoSize = true;
-            this.autoSendCheckBox.Checked = true;
-            this.autoSendCheckBox.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.autoSendCheckBox.Font = new System.Drawing.Font(StringTable.LookupTable.GetString(3218), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.autoSendCheckBox.Location = new System.Drawing.Point(812, 166);
-            this.autoSendCheckBox.Name = StringTable.LookupTable.GetString(10034);
-            this.autoSendCheckBox.Size = new System.Drawing.Size(134, 17);
-            this.autoSendCheckBox.TabIndex = 8;
-            this.autoSendCheckBox.Text = StringTable.LookupTable.GetString(10090);
-            this.autoSendCheckBox.UseVisualStyleBackColor = true;
-            this.autoSendCheckBox.CheckedChanged += new System.EventHandler(this.RefreshControlStates);
+            this.checkBoxShowReadFailures.AutoSize = true;
+            this.checkBoxShowReadFailures.Checked = true;
+            this.checkBoxShowReadFailures.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.checkBoxShowReadFailures.Font = new System.Drawing.Font(StringTable.LookupTable.GetString(3218), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.checkBoxShowReadFailures.Location = new System.Drawing.Point(812, 166);
+            this.checkBoxShowReadFailures.Name = StringTable.LookupTable.GetString(10034);
+            this.checkBoxShowReadFailures.Size = new System.Drawing.Size(134, 17);
+            this.checkBoxShowReadFailures.TabIndex = 8;
+            this.checkBoxShowReadFailures.Text = StringTable.LookupTable.GetString(10090);
+            this.checkBoxShowReadFailures.UseVisualStyleBackColor = true;
+            this.checkBoxShowReadFailures.CheckedChanged += new System.EventHandler(this.RefreshControlStates);
             // 
-            // buttonTest
+            // buttonMoveUp
             // 
-            this.buttonTest.Location = new System.Drawing.Point(600, 175);
-            this.buttonTest.Name = StringTable.LookupTable.GetString(10112);
-            this.buttonTest.Size = new System.Drawing.Size(59, 21);
-            this.buttonTest.TabIndex = 16;
-            this.buttonTest.Text = StringTable.LookupTable.GetString(10132);
-            this.buttonTest.UseVisualStyleBackColor = true;
-            this.buttonTest.Click += new System.EventHandler(this.MoveRowUp);
+            this.buttonMoveUp.Location = new System.Drawing.Point(600, 175);
+            this.buttonMoveUp.Name = StringTable.LookupTable.GetString(10112);
+            this.buttonMoveUp.Size = new System.Drawing.Size(59, 21);
+            this.buttonMoveUp.TabIndex = 16;
+            this.buttonMoveUp.Text = StringTable.LookupTable.GetString(10132);
+            this.buttonMoveUp.UseVisualStyleBackColor = true;
+            this.buttonMoveUp.Click += new System.EventHandler(this.MoveRowUp);
             // 
-            // buttonReset
+            // buttonMoveDown
             // 
-            this.buttonReset.Location = new System.Drawing.Point(666, 187);
-            this.buttonReset.Name = StringTable.LookupTable.GetString(10140);
-            this.buttonReset.Size = new System.Drawing.Size(61, 21);
-            this.buttonReset.TabIndex = 16;
-            this.buttonReset.Text = StringTable.LookupTable.GetString(10164);
-            this.buttonReset.UseVisualStyleBackColor = true;
-            this.buttonReset.Click += new System.EventHandler(this.MoveRowDown);
+            this.buttonMoveDown.Location = new System.Drawing.Point(666, 187);
+            this.buttonMoveDown.Name = StringTable.LookupTable.GetString(10140);
+            this.buttonMoveDown.Size = new System.Drawing.Size(61, 21);
+            this.buttonMoveDown.TabIndex = 16;
+            this.buttonMoveDown.Text = StringTable.LookupTable.GetString(10164);
+            this.buttonMoveDown.UseVisualStyleBackColor = true;
+            this.buttonMoveDown.Click += new System.EventHandler(this.MoveRowDown);
             // 
             // notifyIcon1
             // 
             this.notifyIcon1.Text = StringTable.LookupTable.GetString(10172);
             this.notifyIcon1.DoubleClick += new System.EventHandler(this.RestoreFromTray);
             // 
-            // checkBoxOption4
+            // checkBoxClock
             // 
-            this.checkBoxOption4.AutoSize = true;
-            this.checkBoxOption4.Location = new System.Drawing.Point(3, 6);
-            this.checkBoxOption4.Name = StringTable.LookupTable.GetString(10198);
-            this.checkBoxOption4.Size = new System.Drawing.Size(50, 17);
-            this.checkBoxOption4.TabIndex = 17;
-            this.checkBoxOption4.Text = StringTable.LookupTable.GetString(6222);
-            this.checkBoxOption4.UseVisualStyleBackColor = true;
-            this.checkBoxOption4.CheckedChanged += new System.EventHandler(this.HandleHourChanged);
+            this.checkBoxClock.AutoSize = true;
+            this.checkBoxClock.Location = new System.Drawing.Point(3, 6);
+            this.checkBoxClock.Name = StringTable.LookupTable.GetString(10198);
+            this.checkBoxClock.Size = new System.Drawing.Size(50, 17);
+            this.checkBoxClock.TabIndex = 17;
+            this.checkBoxClock.Text = StringTable.LookupTable.GetString(6222);
+            this.checkBoxClock.UseVisualStyleBackColor = true;
+            this.checkBoxClock.CheckedChanged += new System.EventHandler(this.HandleClockToggled);
             // 
             // labelNote
             // 
@@ -636,22 +636,22 @@ namespace ReminderBase
             this.labelNote.TabIndex = 19;
             this.labelNote.Text = StringTable.LookupTable.GetString(10244);
             // 
-            // messageBox
+            // clockMessageInput
             // 
-            this.messageBox.Font = new System.Drawing.Font(StringTable.LookupTable.GetString(3218), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.messageBox.Location = new System.Drawing.Point(202, 4);
-            this.messageBox.Name = StringTable.LookupTable.GetString(10260);
-            this.messageBox.Size = new System.Drawing.Size(89, 20);
-            this.messageBox.TabIndex = 20;
-            this.messageBox.Text = StringTable.LookupTable.GetString(10288);
+            this.clockMessageInput.Font = new System.Drawing.Font(StringTable.LookupTable.GetString(3218), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.clockMessageInput.Location = new System.Drawing.Point(202, 4);
+            this.clockMessageInput.Name = StringTable.LookupTable.GetString(10260);
+            this.clockMessageInput.Size = new System.Drawing.Size(89, 20);
+            this.clockMessageInput.TabIndex = 20;
+            this.clockMessageInput.Text = StringTable.LookupTable.GetString(10288);
             // 
             // panelClock
             // 
             this.panelClock.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.panelClock.Controls.Add(this.delayNumeric);
+            this.panelClock.Controls.Add(this.minuteInput);
             this.panelClock.Controls.Add(this.hourInput);
-            this.panelClock.Controls.Add(this.messageBox);
-            this.panelClock.Controls.Add(this.checkBoxOption4);
+            this.panelClock.Controls.Add(this.clockMessageInput);
+            this.panelClock.Controls.Add(this.checkBoxClock);
             this.panelClock.Controls.Add(this.labelCountdown);
             this.panelClock.Controls.Add(this.labelNote);
             this.panelClock.Location = new System.Drawing.Point(745, 102);
@@ -660,23 +660,23 @@ namespace ReminderBase
             this.panelClock.Size = new System.Drawing.Size(300, 30);
             this.panelClock.TabIndex = 21;
             // 
-            // delayNumeric
+            // minuteInput
             // 
-            this.delayNumeric.Location = new System.Drawing.Point(100, 5);
-            this.delayNumeric.Maximum = new decimal(new int[] {
+            this.minuteInput.Location = new System.Drawing.Point(100, 5);
+            this.minuteInput.Maximum = new decimal(new int[] {
             59,
             0,
             0,
             0});
-            this.delayNumeric.Name = StringTable.LookupTable.GetString(10332);
-            this.delayNumeric.Size = new System.Drawing.Size(33, 20);
-            this.delayNumeric.TabIndex = 21;
-            this.delayNumeric.Value = new decimal(new int[] {
+            this.minuteInput.Name = StringTable.LookupTable.GetString(10332);
+            this.minuteInput.Size = new System.Drawing.Size(33, 20);
+            this.minuteInput.TabIndex = 21;
+            this.minuteInput.Value = new decimal(new int[] {
             45,
             0,
             0,
             0});
-            this.delayNumeric.ValueChanged += new System.EventHandler(this.HandleClockToggled);
+            this.minuteInput.ValueChanged += new System.EventHandler(this.HandleMinuteChanged);
             // 
             // hourInput
             // 
@@ -694,7 +694,7 @@ namespace ReminderBase
             0,
             0,
             0});
-            this.hourInput.ValueChanged += new System.EventHandler(this.HandleMinuteChanged);
+            this.hourInput.ValueChanged += new System.EventHandler(this.HandleHourChanged);
             // 
             // labelCountdown
             // 
@@ -720,15 +720,15 @@ namespace ReminderBase
             this.buttonMessage.UseVisualStyleBackColor = true;
             this.buttonMessage.Click += new System.EventHandler(this.ShowMessageForm);
             // 
-            // buttonClose
+            // buttonMoreReminders
             // 
-            this.buttonClose.Location = new System.Drawing.Point(948, 190);
-            this.buttonClose.Name = StringTable.LookupTable.GetString(10510);
-            this.buttonClose.Size = new System.Drawing.Size(97, 23);
-            this.buttonClose.TabIndex = 23;
-            this.buttonClose.Text = StringTable.LookupTable.GetString(6554);
-            this.buttonClose.UseVisualStyleBackColor = true;
-            this.buttonClose.Click += new System.EventHandler(this.ShowMoreReminders);
+            this.buttonMoreReminders.Location = new System.Drawing.Point(948, 190);
+            this.buttonMoreReminders.Name = StringTable.LookupTable.GetString(10510);
+            this.buttonMoreReminders.Size = new System.Drawing.Size(97, 23);
+            this.buttonMoreReminders.TabIndex = 23;
+            this.buttonMoreReminders.Text = StringTable.LookupTable.GetString(6554);
+            this.buttonMoreReminders.UseVisualStyleBackColor = true;
+            this.buttonMoreReminders.Click += new System.EventHandler(this.ShowMoreReminders);
             // 
             // checkTimer
             // 
@@ -737,22 +737,22 @@ namespace ReminderBase
             // 
             // FormReminderBase
             // 
-            this.AcceptButton = this.browseButton;
+            this.AcceptButton = this.buttonRun;
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(1046, 520);
-            this.Controls.Add(this.buttonClose);
+            this.Controls.Add(this.buttonMoreReminders);
             this.Controls.Add(this.buttonMessage);
             this.Controls.Add(this.panelClock);
-            this.Controls.Add(this.buttonReset);
+            this.Controls.Add(this.buttonMoveDown);
             this.Controls.Add(this.labelMessage);
-            this.Controls.Add(this.buttonTest);
+            this.Controls.Add(this.buttonMoveUp);
             this.Controls.Add(this.labelFile);
-            this.Controls.Add(this.browseButton);
+            this.Controls.Add(this.buttonRun);
             this.Controls.Add(this.label6);
             this.Controls.Add(this.labelStatus);
             this.Controls.Add(this.intervalInput);
-            this.Controls.Add(this.autoSendCheckBox);
-            this.Controls.Add(this.applyCheckBox);
+            this.Controls.Add(this.checkBoxShowReadFailures);
+            this.Controls.Add(this.checkBoxAutoRun);
             this.Controls.Add(this.groupBoxMain);
             this.KeyPreview = true;
             this.Name = StringTable.LookupTable.GetString(10560);
@@ -774,7 +774,7 @@ namespace ReminderBase
             ((System.ComponentModel.ISupportInitialize)(this.intervalInput)).EndInit();
             this.panelClock.ResumeLayout(false);
             this.panelClock.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.delayNumeric)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.minuteInput)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.hourInput)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();

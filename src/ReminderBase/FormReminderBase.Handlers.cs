@@ -28,12 +28,12 @@ namespace ReminderBase
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ToggleReminderTimer(object sender, EventArgs e)
+        private void HandleReminderTick(object sender, EventArgs e)
         {
             // The timer is stopped while RunButtonClick runs so ticks cannot pile up. It restarts
-            // only while applyCheckBox is still checked.
+            // only while checkBoxAutoRun is still checked.
             reminderTimer.Enabled = false;
-            if (!applyCheckBox.Checked)
+            if (!checkBoxAutoRun.Checked)
             {
                 return;
             }
@@ -46,29 +46,29 @@ namespace ReminderBase
         {
             // While applying is on, the options, sound and reset controls and the interval are
             // locked, so settings cannot change under a running timer.
-            checkBoxOption1.Enabled = !applyCheckBox.Checked;
-            autoSendCheckBox.Enabled = !applyCheckBox.Checked;
-            if (applyCheckBox.Checked)
+            checkBoxShowMailFailure.Enabled = !checkBoxAutoRun.Checked;
+            checkBoxShowReadFailures.Enabled = !checkBoxAutoRun.Checked;
+            if (checkBoxAutoRun.Checked)
             {
-                checkBoxOption1.Visible = false;
-                autoSendCheckBox.Visible = false;
-                browseButton.Enabled = false;
-                buttonTest.Enabled = false;
-                buttonReset.Enabled = false;
+                checkBoxShowMailFailure.Visible = false;
+                checkBoxShowReadFailures.Visible = false;
+                buttonRun.Enabled = false;
+                buttonMoveUp.Enabled = false;
+                buttonMoveDown.Enabled = false;
             }
             else
             {
-                checkBoxOption1.Visible = true;
-                autoSendCheckBox.Visible = true;
-                browseButton.Enabled = true;
-                buttonTest.Enabled = true;
-                buttonReset.Enabled = true;
+                checkBoxShowMailFailure.Visible = true;
+                checkBoxShowReadFailures.Visible = true;
+                buttonRun.Enabled = true;
+                buttonMoveUp.Enabled = true;
+                buttonMoveDown.Enabled = true;
             }
             // The input is in seconds and the interval in milliseconds, so 2.5 gives 2500. The
             // cast drops any fraction below one millisecond.
             reminderTimer.Interval = (int) (intervalInput.Value * 1000);
-            intervalInput.Enabled = !applyCheckBox.Checked;
-            reminderTimer.Enabled = applyCheckBox.Checked;
+            intervalInput.Enabled = !checkBoxAutoRun.Checked;
+            reminderTimer.Enabled = checkBoxAutoRun.Checked;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -183,19 +183,19 @@ namespace ReminderBase
             {
                 return;
             }
-            // The minimize-option dialog is shown only while autoStart is false. Its answers are
-            // then kept for later minimizes.
-            if (!autoStart)
+            // The minimize-option dialog is shown only while rememberMinOption is false. Its answers
+            // are then kept for later minimizes.
+            if (!rememberMinOption)
             {
-                FormMinOption form = new FormMinOption(closeToTray);
+                FormMinOption form = new FormMinOption(minimizeToTaskbar);
                 form.ShowDialog();
-                autoStart = form.RememberMinOption();
-                closeToTray = form.MinChooseNormal();
+                rememberMinOption = form.RememberMinOption();
+                minimizeToTaskbar = form.MinChooseNormal();
                 form.Dispose();
             }
-            // closeToTray holds MinChooseNormal: true keeps the minimized window on the taskbar,
-            // false hides it to the tray icon.
-            if (closeToTray)
+            // minimizeToTaskbar holds MinChooseNormal: true keeps the minimized window on the
+            // taskbar, false hides it to the tray icon.
+            if (minimizeToTaskbar)
             {
                 return;
             }
@@ -234,7 +234,7 @@ namespace ReminderBase
             // tick start the same check; it is re-enabled at the end.
             clockTimer.Enabled = false;
             int hour = (int) hourInput.Value;
-            int minute = (int) delayNumeric.Value;
+            int minute = (int) minuteInput.Value;
             int currentHour = DateTime.Now.Hour;
             int currentMinute = DateTime.Now.Minute;
             // panelClock.Tag acts as a once-per-minute latch. With an alarm of 9:30, every tick
@@ -247,7 +247,7 @@ namespace ReminderBase
             else if (panelClock.Tag == null)
             {
                 panelClock.Tag = StringTable.LookupTable.aHmRHEO1HM(8230);
-                SendReminder(string.Concat(messageBox.Text, StringTable.LookupTable.aHmRHEO1HM(1206), hourInput.Value, StringTable.LookupTable.aHmRHEO1HM(8242), delayNumeric.Value, StringTable.LookupTable.aHmRHEO1HM(8248)));
+                SendReminder(string.Concat(clockMessageInput.Text, StringTable.LookupTable.aHmRHEO1HM(1206), hourInput.Value, StringTable.LookupTable.aHmRHEO1HM(8242), minuteInput.Value, StringTable.LookupTable.aHmRHEO1HM(8248)));
             }
             clockTimer.Enabled = true;
         }
@@ -255,7 +255,7 @@ namespace ReminderBase
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void UpdateClockPanel()
         {
-            if (!checkBoxOption4.Checked)
+            if (!checkBoxClock.Checked)
             {
                 clockTimer.Enabled = false;
                 return;

@@ -62,20 +62,20 @@ namespace ReminderBase
                     OpenLink(null, null);
                 }
             }
-            if (checkBoxEnabled.Checked)
+            if (checkBoxShowMessage.Checked)
             {
                 messageForm.SetMessage(StringTable.LookupTable.aHmRHEO1HM(6676), msg);
                 messageForm.Show();
                 Application.DoEvents();
             }
-            if (checkBoxAutoStart.Checked)
+            if (checkBoxPlaySound.Checked)
             {
                 PlaySound(null, null);
             }
             SendMailInBackground(msg);
         }
 
-        private void BuildUnregisteredReport()
+        private void ReadSelectedRows()
         {
             string desc = "";
             foreach (DataGridViewRow row in EntryGrid.Rows)
@@ -105,7 +105,7 @@ namespace ReminderBase
                 }
                 Application.DoEvents();
             }
-            SendReminder2(desc);
+            ShowReadFailures(desc);
         }
 
         private bool ValidateAccounts()
@@ -181,7 +181,7 @@ namespace ReminderBase
                     Application.DoEvents();
                 }
 
-                if (!isInitialized && checkBoxOption1.Checked)
+                if (!isInitialized && checkBoxShowMailFailure.Checked)
                 {
                     MessageBox.Show(msgBody, StringTable.LookupTable.aHmRHEO1HM(7672) + tbCell.Text.Trim() + StringTable.LookupTable.aHmRHEO1HM(7686));
                     ShowCellHelp(null, null);

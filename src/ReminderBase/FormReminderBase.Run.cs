@@ -19,24 +19,24 @@ namespace ReminderBase
             }
             if (sender != null)
             {
-                browseButton.Enabled = false;
+                buttonRun.Enabled = false;
             }
             try
             {
                 if (!ReadMarketOneByOne)
                 {
-                    BuildReminderText();
+                    ReadAllRows();
                 }
                 else
                 {
-                    BuildUnregisteredReport();
+                    ReadSelectedRows();
                 }
             }
             finally
             {
                 if (sender != null)
                 {
-                    browseButton.Enabled = true;
+                    buttonRun.Enabled = true;
                 }
             }
         }
@@ -88,11 +88,11 @@ namespace ReminderBase
         /// Runs two passes: the first formats every row that has a quote result, the second handles
         /// only the rows whose flag cell is set.
         /// </summary>
-        private void BuildReminderText()
+        private void ReadAllRows()
         {
             decimal threshold = 0;
             string failures = "";
-            if (applyCheckBox.Checked)
+            if (checkBoxAutoRun.Checked)
             {
                 // The threshold stays zero unless the checkbox is ticked.
                 threshold = intervalInput.Value;
@@ -129,20 +129,20 @@ namespace ReminderBase
                 failures = string.Concat(new string[] { failures, StringTable.LookupTable.GetString(6972), (row.Index + 1).ToString(), StringTable.LookupTable.GetString(6978), code, StringTable.LookupTable.GetString(4400) });
             }
             Application.DoEvents();
-            SendReminder2(failures);
+            ShowReadFailures(failures);
         }
 
         /// <summary>
-        /// Shows a notice only when there is failure text and auto-send is ticked; empty text never
-        /// shows one.
+        /// Shows a notice only when there is failure text and checkBoxShowReadFailures is ticked;
+        /// empty text never shows one.
         /// </summary>
-        private void SendReminder2(string text)
+        private void ShowReadFailures(string text)
         {
             if (text.Length <= 0)
             {
                 return;
             }
-            if (!autoSendCheckBox.Checked)
+            if (!checkBoxShowReadFailures.Checked)
             {
                 return;
             }

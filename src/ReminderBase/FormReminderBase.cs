@@ -35,8 +35,8 @@ namespace ReminderBase
 
         int clockTickCount;
         int reminderIndex;
-        bool autoStart;
-        bool closeToTray;
+        bool rememberMinOption;
+        bool minimizeToTaskbar;
         protected Icon ico;
         private List<ClockInfo> clockEntries;
         int restoredWidth;
@@ -59,7 +59,7 @@ namespace ReminderBase
             ReminderCount4Unreg = 3;
             defaultMessage = "提醒消息";
             messageForm = new FormMsg();
-            closeToTray = true;
+            minimizeToTaskbar = true;
             clockEntries = new List<ClockInfo>();
             InitializeComponent();
             // These lists are filled after InitializeComponent because the controls do not exist
@@ -295,13 +295,13 @@ namespace ReminderBase
 
         private GroupBox groupBoxMain;
         private Label labelMessage;
-        private CheckBox applyCheckBox;
-        private Button browseButton;
+        private CheckBox checkBoxAutoRun;
+        private Button buttonRun;
         private NumericUpDown intervalInput;
         private System.Windows.Forms.Timer readTimer;
         private Label labelStatus;
-        private Button addRowButton;
-        private Button buttonCancel;
+        private Button buttonTestSound;
+        private Button buttonChooseSound;
         private OpenFileDialog openFileDialog;
         private Label labelHint;
         private Label labelFile;
@@ -319,7 +319,7 @@ namespace ReminderBase
         private Label labelPasswd2;
         private Label labelRow2;
         private Panel panelSettings;
-        private CheckBox checkBoxOption1;
+        private CheckBox checkBoxShowMailFailure;
         private CheckBox checkBoxOption2;
         private ComboBox comboBoxCarrier1;
         private TextBox textBoxCell2;
@@ -330,29 +330,29 @@ namespace ReminderBase
         private Button buttonMessage;
         private Label labelRow3;
         private Label labelCarrier;
-        private CheckBox autoSendCheckBox;
+        private CheckBox checkBoxShowReadFailures;
         private Label labelRow4;
         private Label labelCell;
-        private Button buttonTest;
-        private Button buttonReset;
+        private Button buttonMoveUp;
+        private Button buttonMoveDown;
         protected Label label6;
         private Panel panelTop;
         private Label labelTitle;
         private Label labelFooter;
         protected NotifyIcon notifyIcon1;
-        private CheckBox checkBoxEnabled;
-        private CheckBox checkBoxAutoStart;
-        private CheckBox checkBoxOption4;
+        private CheckBox checkBoxShowMessage;
+        private CheckBox checkBoxPlaySound;
+        private CheckBox checkBoxClock;
         private Label labelNote;
-        private TextBox messageBox;
-        private NumericUpDown delayNumeric;
+        private TextBox clockMessageInput;
+        private NumericUpDown minuteInput;
         private NumericUpDown hourInput;
         private Label labelCountdown;
         private System.Windows.Forms.Timer clockTimer;
         private Button buttonRegister;
         protected Panel panelClock;
         public NumericUpDown numericUpDownRangeRatio;
-        private Button buttonClose;
+        private Button buttonMoreReminders;
         private System.Windows.Forms.Timer checkTimer;
     }
 }

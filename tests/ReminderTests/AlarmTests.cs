@@ -56,7 +56,7 @@ namespace ReminderTests
             using (new Dialogs(FillFirstRow))
             {
                 FormStock form = Quiet();
-                Priv.Get<Button>(form, "buttonClose").PerformClick();
+                Priv.Get<Button>(form, "buttonMoreReminders").PerformClick();
                 Assert.Equal(12, Priv.Get<List<ClockInfo>>(form, "clockEntries").Count);
 
                 Check(form);
@@ -101,9 +101,9 @@ namespace ReminderTests
             {
                 FormStock form = Quiet();
                 Panel clock = Priv.Get<Panel>(form, "panelClock");
-                Priv.Get<TextBox>(form, "messageBox").Text = "clock";
+                Priv.Get<TextBox>(form, "clockMessageInput").Text = "clock";
                 Priv.Get<NumericUpDown>(form, "hourInput").Value = DateTime.Now.Hour;
-                Priv.Get<NumericUpDown>(form, "delayNumeric").Value = DateTime.Now.Minute;
+                Priv.Get<NumericUpDown>(form, "minuteInput").Value = DateTime.Now.Minute;
 
                 Priv.Call(form, "HandleClockTick", null, EventArgs.Empty);
                 Priv.Call(form, "HandleClockTick", null, EventArgs.Empty);
@@ -111,7 +111,7 @@ namespace ReminderTests
                 Assert.StartsWith("clock", Ui.Messages(form)[0]);
                 Assert.NotNull(clock.Tag);
 
-                Priv.Get<NumericUpDown>(form, "delayNumeric").Value = (DateTime.Now.Minute + 1) % 60;
+                Priv.Get<NumericUpDown>(form, "minuteInput").Value = (DateTime.Now.Minute + 1) % 60;
                 Priv.Call(form, "HandleClockTick", null, EventArgs.Empty);
                 Assert.Null(clock.Tag);
                 Assert.Single(Ui.Messages(form));
@@ -159,11 +159,11 @@ namespace ReminderTests
                     FormStock form = Ui.OpenStock();
                     // Mono's dialog otherwise opens where it was last left, maybe a folder since deleted.
                     Priv.Get<OpenFileDialog>(form, "openFileDialog").InitialDirectory = folder.Path;
-                    Priv.Get<Button>(form, "buttonCancel").PerformClick();
+                    Priv.Get<Button>(form, "buttonChooseSound").PerformClick();
                     Assert.Equal(new[] { "DialogForm", Ui.S(8208) }, dialogs.Texts);
                     Assert.Equal(File.ReadAllBytes(Path.Combine(folder.Path, "alarm.wav")), File.ReadAllBytes(target));
 
-                    Priv.Get<Button>(form, "addRowButton").PerformClick();
+                    Priv.Get<Button>(form, "buttonTestSound").PerformClick();
                     Assert.Equal(2, dialogs.Texts.Count);
                     Ui.Close(form);
                 }

@@ -35,10 +35,10 @@ namespace ReminderTests
                 Priv.Get<ComboBox>(form, "comboBoxCarrier2").SelectedIndex = 1;
                 Priv.Get<TextBox>(form, "textBoxCell1").Text = "13800000000";
                 Priv.Get<TextBox>(form, "textBoxPasswd1").Text = "my,secret";
-                Priv.Get<CheckBox>(form, "checkBoxOption4").Checked = true;
+                Priv.Get<CheckBox>(form, "checkBoxClock").Checked = true;
                 Priv.Get<NumericUpDown>(form, "hourInput").Value = 9;
-                Priv.Get<NumericUpDown>(form, "delayNumeric").Value = 30;
-                Priv.Get<TextBox>(form, "messageBox").Text = "open, 9:30";
+                Priv.Get<NumericUpDown>(form, "minuteInput").Value = 30;
+                Priv.Get<TextBox>(form, "clockMessageInput").Text = "open, 9:30";
                 Priv.Get<NumericUpDown>(form, "intervalInput").Value = 5;
                 Priv.Get<List<ClockInfo>>(form, "clockEntries").Add(new ClockInfo { enabled = true, perwhat = "股市", freq = "#3", hour = 14, minute = 50, remark = "weekly, then monthly" });
                 form.Size = new Size(900, 560);
@@ -61,10 +61,10 @@ namespace ReminderTests
                     Assert.Equal(Ui.S(4080), Priv.Get<ComboBox>(again, "comboBoxCarrier2").Text);
                     Assert.Equal("13800000000", Priv.Get<TextBox>(again, "textBoxCell1").Text);
                     Assert.Equal("my,secret", Priv.Get<TextBox>(again, "textBoxPasswd1").Text);
-                    Assert.True(Priv.Get<CheckBox>(again, "checkBoxOption4").Checked);
+                    Assert.True(Priv.Get<CheckBox>(again, "checkBoxClock").Checked);
                     Assert.Equal(9, Priv.Get<NumericUpDown>(again, "hourInput").Value);
-                    Assert.Equal(30, Priv.Get<NumericUpDown>(again, "delayNumeric").Value);
-                    Assert.Equal("open, 9:30", Priv.Get<TextBox>(again, "messageBox").Text);
+                    Assert.Equal(30, Priv.Get<NumericUpDown>(again, "minuteInput").Value);
+                    Assert.Equal("open, 9:30", Priv.Get<TextBox>(again, "clockMessageInput").Text);
                     Assert.Equal(5, Priv.Get<NumericUpDown>(again, "intervalInput").Value);
                     ClockInfo alarm = Priv.Get<List<ClockInfo>>(again, "clockEntries").Single();
                     Assert.Equal(new object[] { true, "股市", "#3", 14, 50, "weekly, then monthly" }, new object[] { alarm.enabled, alarm.perwhat, alarm.freq, alarm.hour, alarm.minute, alarm.remark });

@@ -108,8 +108,8 @@ namespace ReminderTests
                 DataGridView grid = Ui.Grid(form);
                 foreach (string code in new[] { "600000", "000001", "300750" })
                     Ui.Row(form, Ui.S(360), code);
-                Button up = Priv.Get<Button>(form, "buttonTest");
-                Button down = Priv.Get<Button>(form, "buttonReset");
+                Button up = Priv.Get<Button>(form, "buttonMoveUp");
+                Button down = Priv.Get<Button>(form, "buttonMoveDown");
 
                 grid.CurrentCell = grid.Rows[1].Cells[0];
                 up.PerformClick();

@@ -63,7 +63,7 @@ namespace ReminderTests
                 // With no carrier, as a clock alarm may send without the run button's checks, the
                 // mail fails and says so.
                 FillAccount(form, true, -1, cell, "secret");
-                Priv.Get<CheckBox>(form, "checkBoxOption1").Checked = true;
+                Priv.Get<CheckBox>(form, "checkBoxShowMailFailure").Checked = true;
                 Priv.Call(form, "SendReminder", text);
                 Assert.Equal(new[] { text }, dialogs.Texts);
                 Assert.Single(MailsTo(cell + Ui.S(7702)));

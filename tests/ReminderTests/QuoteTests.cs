@@ -93,7 +93,7 @@ namespace ReminderTests
                 DataGridViewRow down = Ui.AddCode(grid, "000001");
                 DataGridViewRow hk = Ui.AddCode(grid, "00700");
                 DataGridViewRow missing = Ui.AddCode(grid, "999999");
-                Priv.Get<Button>(form, "browseButton").PerformClick();
+                Priv.Get<Button>(form, "buttonRun").PerformClick();
 
                 Assert.Equal("示例甲", up.Cells[Ui.S(52)].Value);
                 Assert.Equal("10.00", up.Cells[Ui.S(510)].Value);

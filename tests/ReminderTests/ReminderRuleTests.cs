@@ -29,7 +29,7 @@ namespace ReminderTests
                 DataGridView grid = Ui.Grid(form);
                 DataGridViewRow row = Ui.AddCode(grid, "600000");
                 Ui.Type(grid, row.Index, Ui.S(1910), "9.5");
-                Button run = Priv.Get<Button>(form, "browseButton");
+                Button run = Priv.Get<Button>(form, "buttonRun");
 
                 run.PerformClick();
                 string[] messages = Ui.Messages(form);

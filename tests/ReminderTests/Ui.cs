@@ -192,8 +192,8 @@ namespace ReminderTests
         /// </summary>
         public static T Quiet<T>(T form) where T : FormReminderBase
         {
-            Priv.Get<CheckBox>(form, "checkBoxEnabled").Checked = true;
-            Priv.Get<CheckBox>(form, "checkBoxAutoStart").Checked = false;
+            Priv.Get<CheckBox>(form, "checkBoxShowMessage").Checked = true;
+            Priv.Get<CheckBox>(form, "checkBoxPlaySound").Checked = false;
             return form;
         }
 

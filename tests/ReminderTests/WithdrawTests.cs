@@ -44,7 +44,7 @@ namespace ReminderTests
                 Ui.Type(grid, row.Index, "col_Shl", "20");
                 Ui.Type(grid, row.Index, "col_FundsChg", "12");
                 Assert.Equal("11.20", Trail(row));
-                Button run = Priv.Get<Button>(form, "browseButton");
+                Button run = Priv.Get<Button>(form, "buttonRun");
 
                 run.PerformClick();
                 Assert.Equal("10.00", row.Cells[Ui.S(510)].Value);
