@@ -39,7 +39,7 @@ namespace StockWithdraw
 
             foreach (DataGridViewRow dgvr in EntryGrid.Rows)
             {
-                // Rows that already have a market keep it. Only blank rows get market and category
+                // Rows that already have a category keep it. Only blank rows get category and market
                 // from their code.
                 if (FormReminderBase.CellHasValue(dgvr.Cells[StringTable.LookupTable.GetString(14)]))
                     continue;
@@ -47,14 +47,14 @@ namespace StockWithdraw
                 // Reset for each row so one row's values never carry over to the next.
                 market = "";
                 cat = "";
-                StockReminder.FormStock.GenCatMarketFromCode(dgvr, ref market, ref cat);
+                StockReminder.FormStock.GenCatMarketFromCode(dgvr, ref cat, ref market);
 
-                dgvr.Cells[StringTable.LookupTable.GetString(14)].Value = market;
+                dgvr.Cells[StringTable.LookupTable.GetString(14)].Value = cat;
 
-                dgvr.Cells[StringTable.LookupTable.GetString(24)].Value = cat;
+                dgvr.Cells[StringTable.LookupTable.GetString(24)].Value = market;
             }
 
-            // The handler is attached only after the loop above, so filling market and catlist on
+            // The handler is attached only after the loop above, so filling category and market on
             // load doesn't trigger GdvCellValueChanged or price recalculation.
             EntryGrid.CellValueChanged += new DataGridViewCellEventHandler(dgv_CellValueChanged);
         }
@@ -63,26 +63,23 @@ namespace StockWithdraw
         {
             // EntryGrid must be set first, because the column mapping and EmMarket below both
             // depend on it.
-            EntryGrid = sheng_yi_2;
+            EntryGrid = dgvSymbols;
 
-            {
-                // This array goes as is to SetGdvLoadSaveIndexs, so changing its order or its
-                // entries affects load and save.
-                string[] columnNames = {
-                    StringTable.LookupTable.GetString(360),
-                    StringTable.LookupTable.GetString(14),
-                    StringTable.LookupTable.GetString(24),
-                    StringTable.LookupTable.GetString(52),
-                    "col_CostPrice",
-                    "col_Shl",
-                    StringTable.LookupTable.GetString(160),
-                    "col_TrailSPrice",
-                    "col_FundsChg",
-                    StringTable.LookupTable.GetString(192)
-                };
-                SetGdvLoadSaveIndexs(columnNames);
-
-            }
+            // This array goes as is to SetGdvLoadSaveIndexs, so changing its order or its
+            // entries affects load and save.
+            string[] columnNames = {
+                StringTable.LookupTable.GetString(360),
+                StringTable.LookupTable.GetString(14),
+                StringTable.LookupTable.GetString(24),
+                StringTable.LookupTable.GetString(52),
+                "col_CostPrice",
+                "col_Shl",
+                StringTable.LookupTable.GetString(160),
+                "col_TrailSPrice",
+                "col_FundsChg",
+                StringTable.LookupTable.GetString(192)
+            };
+            SetGdvLoadSaveIndexs(columnNames);
 
             conffile = @"mb_withdraw\conf.txt";
             tburl = @"https://sync-server.example";
@@ -103,17 +100,17 @@ namespace StockWithdraw
 
             if (e.ColumnIndex == EntryGrid.Columns[StringTable.LookupTable.GetString(360)].Index)
             {
-                StockReminder.FormStock.GenCatMarketFromCode(dgvr, ref market, ref cat);
+                StockReminder.FormStock.GenCatMarketFromCode(dgvr, ref cat, ref market);
 
-                // Writing the market cell raises CellValueChanged again, which re-enters this
-                // method through the market branch. Any market the user chose by hand is
-                // overwritten when the code changes.
-                dgvr.Cells[StringTable.LookupTable.GetString(14)].Value = market;
-                dgvr.Cells[StringTable.LookupTable.GetString(24)].Value = cat;
+                // Writing the category cell raises CellValueChanged again, which the base form's
+                // gdvInChecking flag stops. Any category the user chose by hand is overwritten
+                // when the code changes.
+                dgvr.Cells[StringTable.LookupTable.GetString(14)].Value = cat;
+                dgvr.Cells[StringTable.LookupTable.GetString(24)].Value = market;
             }
             else if (e.ColumnIndex == EntryGrid.Columns[StringTable.LookupTable.GetString(14)].Index)
             {
-                // A direct market edit takes this branch instead of regenerating from the code.
+                // A direct category edit takes this branch instead of regenerating from the code.
                 StockReminder.FormStock.GenMarketFromCat(dgvr);
             }
             // This runs after every cell change, including cells in columns not handled above.
@@ -148,75 +145,75 @@ namespace StockWithdraw
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle9 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle10 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle11 = new System.Windows.Forms.DataGridViewCellStyle();
-            this.sheng_yi_2 = new System.Windows.Forms.DataGridView();
-            this.codeDataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.market = new System.Windows.Forms.DataGridViewComboBoxColumn();
-            this.catlist = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.SNAP_CURR_DIV = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.buyprice = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.fallratio = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.BW_手动清仓比例 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.BD_手动清仓比例 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dgvSymbols = new System.Windows.Forms.DataGridView();
+            this.colCode = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colCat = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            this.colMarket = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colName = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colPrice = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colChange = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colCostPrice = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colWithdraw = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.最近60日涨跌 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.calendar = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colTrailStopPrice = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.netPosition = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.netPositionCash = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colHighPrice = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.overnight = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.holidayOrNot = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colTime = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.column15 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.column16 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.column17 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.column18 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.column19 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.column20 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.column21 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            ((System.ComponentModel.ISupportInitialize)(this.sheng_yi_2)).BeginInit();
+            this.colDate = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colRemark = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvSymbols)).BeginInit();
             this.SuspendLayout();
             // 
-            // sheng_yi_2
+            // dgvSymbols
             // 
-            this.sheng_yi_2.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            this.dgvSymbols.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.sheng_yi_2.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
-            this.sheng_yi_2.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.sheng_yi_2.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
-            this.codeDataGridViewTextBoxColumn,
-            this.market,
-            this.catlist,
-            this.SNAP_CURR_DIV,
-            this.buyprice,
-            this.fallratio,
-            this.BW_手动清仓比例,
-            this.BD_手动清仓比例,
+            this.dgvSymbols.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
+            this.dgvSymbols.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dgvSymbols.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.colCode,
+            this.colCat,
+            this.colMarket,
+            this.colName,
+            this.colPrice,
+            this.colChange,
+            this.colCostPrice,
+            this.colWithdraw,
             this.最近60日涨跌,
-            this.calendar,
+            this.colTrailStopPrice,
             this.netPosition,
-            this.netPositionCash,
+            this.colHighPrice,
             this.overnight,
-            this.holidayOrNot,
+            this.colTime,
             this.column15,
             this.column16,
             this.column17,
             this.column18,
             this.column19,
-            this.column20,
-            this.column21});
-            this.sheng_yi_2.Location = new System.Drawing.Point(12, 224);
-            this.sheng_yi_2.Name = "sheng_yi_2";
-            this.sheng_yi_2.Size = new System.Drawing.Size(1050, 355);
-            this.sheng_yi_2.TabIndex = 30;
+            this.colDate,
+            this.colRemark});
+            this.dgvSymbols.Location = new System.Drawing.Point(12, 224);
+            this.dgvSymbols.Name = "dgvSymbols";
+            this.dgvSymbols.Size = new System.Drawing.Size(1050, 355);
+            this.dgvSymbols.TabIndex = 30;
             // 
-            // codeDataGridViewTextBoxColumn
+            // colCode
             // 
-            this.codeDataGridViewTextBoxColumn.HeaderText = "股票代码";
-            this.codeDataGridViewTextBoxColumn.Name = StringTable.LookupTable.GetString(360);
+            this.colCode.HeaderText = "股票代码";
+            this.colCode.Name = StringTable.LookupTable.GetString(360);
             // 
-            // market
+            // colCat
             // 
-            this.market.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.AllCells;
-            this.market.HeaderText = "市场代码";
-            this.market.Items.AddRange(new object[] {
+            this.colCat.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.AllCells;
+            this.colCat.HeaderText = "市场代码";
+            this.colCat.Items.AddRange(new object[] {
             StringTable.LookupTable.GetString(426),
             StringTable.LookupTable.GetString(434),
             StringTable.LookupTable.GetString(442),
@@ -224,62 +221,62 @@ namespace StockWithdraw
             StringTable.LookupTable.GetString(460),
             StringTable.LookupTable.GetString(468),
             StringTable.LookupTable.GetString(476)});
-            this.market.Name = StringTable.LookupTable.GetString(14);
-            this.market.Resizable = System.Windows.Forms.DataGridViewTriState.True;
-            this.market.Width = 39;
+            this.colCat.Name = StringTable.LookupTable.GetString(14);
+            this.colCat.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+            this.colCat.Width = 39;
             // 
-            // catlist
+            // colMarket
             // 
-            this.catlist.HeaderText = "分类";
-            this.catlist.Name = StringTable.LookupTable.GetString(24);
-            this.catlist.Visible = false;
+            this.colMarket.HeaderText = "分类";
+            this.colMarket.Name = StringTable.LookupTable.GetString(24);
+            this.colMarket.Visible = false;
             // 
-            // SNAP_CURR_DIV
+            // colName
             // 
             dataGridViewCellStyle1.BackColor = System.Drawing.Color.FromArgb(224, 224, 224);
-            this.SNAP_CURR_DIV.DefaultCellStyle = dataGridViewCellStyle1;
-            this.SNAP_CURR_DIV.HeaderText = "最新行情";
-            this.SNAP_CURR_DIV.Name = StringTable.LookupTable.GetString(52);
-            this.SNAP_CURR_DIV.ReadOnly = true;
+            this.colName.DefaultCellStyle = dataGridViewCellStyle1;
+            this.colName.HeaderText = "最新行情";
+            this.colName.Name = StringTable.LookupTable.GetString(52);
+            this.colName.ReadOnly = true;
             // 
-            // buyprice
+            // colPrice
             // 
             dataGridViewCellStyle2.BackColor = System.Drawing.Color.FromArgb(224, 224, 224);
-            this.buyprice.DefaultCellStyle = dataGridViewCellStyle2;
-            this.buyprice.HeaderText = "建仓日持股价";
-            this.buyprice.Name = StringTable.LookupTable.GetString(510);
-            this.buyprice.ReadOnly = true;
+            this.colPrice.DefaultCellStyle = dataGridViewCellStyle2;
+            this.colPrice.HeaderText = "建仓日持股价";
+            this.colPrice.Name = StringTable.LookupTable.GetString(510);
+            this.colPrice.ReadOnly = true;
             // 
-            // fallratio
+            // colChange
             // 
             dataGridViewCellStyle3.BackColor = System.Drawing.Color.FromArgb(224, 224, 224);
-            this.fallratio.DefaultCellStyle = dataGridViewCellStyle3;
-            this.fallratio.HeaderText = "从最高值回撤";
-            this.fallratio.Name = StringTable.LookupTable.GetString(538);
-            this.fallratio.ReadOnly = true;
+            this.colChange.DefaultCellStyle = dataGridViewCellStyle3;
+            this.colChange.HeaderText = "从最高值回撤";
+            this.colChange.Name = StringTable.LookupTable.GetString(538);
+            this.colChange.ReadOnly = true;
             // 
-            // BW_手动清仓比例
+            // colCostPrice
             // 
-            this.BW_手动清仓比例.HeaderText = "手动清仓比例";
-            this.BW_手动清仓比例.Name = "col_CostPrice";
+            this.colCostPrice.HeaderText = "手动清仓比例";
+            this.colCostPrice.Name = "col_CostPrice";
             // 
-            // BD_手动清仓比例
+            // colWithdraw
             // 
-            this.BD_手动清仓比例.HeaderText = "备用";
-            this.BD_手动清仓比例.Name = "col_Shl";
+            this.colWithdraw.HeaderText = "备用";
+            this.colWithdraw.Name = "col_Shl";
             // 
             // 最近60日涨跌
             // 
             this.最近60日涨跌.HeaderText = "最近60日涨跌";
             this.最近60日涨跌.Name = StringTable.LookupTable.GetString(160);
             // 
-            // calendar
+            // colTrailStopPrice
             // 
             dataGridViewCellStyle4.BackColor = System.Drawing.Color.FromArgb(224, 224, 224);
-            this.calendar.DefaultCellStyle = dataGridViewCellStyle4;
-            this.calendar.HeaderText = "常规任务下的止盈日历";
-            this.calendar.Name = "col_TrailSPrice";
-            this.calendar.ReadOnly = true;
+            this.colTrailStopPrice.DefaultCellStyle = dataGridViewCellStyle4;
+            this.colTrailStopPrice.HeaderText = "常规任务下的止盈日历";
+            this.colTrailStopPrice.Name = "col_TrailSPrice";
+            this.colTrailStopPrice.ReadOnly = true;
             // 
             // netPosition
             // 
@@ -289,10 +286,10 @@ namespace StockWithdraw
             this.netPosition.Name = StringTable.LookupTable.GetString(622);
             this.netPosition.ReadOnly = true;
             // 
-            // netPositionCash
+            // colHighPrice
             // 
-            this.netPositionCash.HeaderText = "卖出后净资金或买入持有资金";
-            this.netPositionCash.Name = "col_FundsChg";
+            this.colHighPrice.HeaderText = "卖出后净资金或买入持有资金";
+            this.colHighPrice.Name = "col_FundsChg";
             // 
             // overnight
             // 
@@ -302,13 +299,13 @@ namespace StockWithdraw
             this.overnight.Name = StringTable.LookupTable.GetString(702);
             this.overnight.ReadOnly = true;
             // 
-            // holidayOrNot
+            // colTime
             // 
             dataGridViewCellStyle7.BackColor = System.Drawing.Color.FromArgb(224, 224, 224);
-            this.holidayOrNot.DefaultCellStyle = dataGridViewCellStyle7;
-            this.holidayOrNot.HeaderText = "促销日风控时间";
-            this.holidayOrNot.Name = StringTable.LookupTable.GetString(834);
-            this.holidayOrNot.ReadOnly = true;
+            this.colTime.DefaultCellStyle = dataGridViewCellStyle7;
+            this.colTime.HeaderText = "促销日风控时间";
+            this.colTime.Name = StringTable.LookupTable.GetString(834);
+            this.colTime.ReadOnly = true;
             // 
             // column15
             // 
@@ -348,29 +345,29 @@ namespace StockWithdraw
             this.column19.Name = StringTable.LookupTable.GetString(862);
             this.column19.Visible = false;
             // 
-            // column20
+            // colDate
             // 
-            this.column20.HeaderText = "";
-            this.column20.Name = StringTable.LookupTable.GetString(904);
-            this.column20.Visible = false;
+            this.colDate.HeaderText = "";
+            this.colDate.Name = StringTable.LookupTable.GetString(904);
+            this.colDate.Visible = false;
             // 
-            // column21
+            // colRemark
             // 
-            this.column21.HeaderText = "";
-            this.column21.Name = StringTable.LookupTable.GetString(192);
+            this.colRemark.HeaderText = "";
+            this.colRemark.Name = StringTable.LookupTable.GetString(192);
             // 
             // FormStockWithdraw
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(1074, 591);
-            this.Controls.Add(this.sheng_yi_2);
+            this.Controls.Add(this.dgvSymbols);
             this.Name = "FormStockWithdraw";
             this.Text = "一闲股市盈利回撤提醒器";
             this.Load += new System.EventHandler(this.FormStockWithdraw_Load);
             this.Controls.SetChildIndex(this.label6, 0);
             this.Controls.SetChildIndex(this.panelClock, 0);
-            this.Controls.SetChildIndex(this.sheng_yi_2, 0);
-            ((System.ComponentModel.ISupportInitialize)(this.sheng_yi_2)).EndInit();
+            this.Controls.SetChildIndex(this.dgvSymbols, 0);
+            ((System.ComponentModel.ISupportInitialize)(this.dgvSymbols)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -380,27 +377,27 @@ namespace StockWithdraw
 
         private System.ComponentModel.IContainer components = null;
 
-        private System.Windows.Forms.DataGridView sheng_yi_2;
-        private System.Windows.Forms.DataGridViewTextBoxColumn codeDataGridViewTextBoxColumn;
-        private System.Windows.Forms.DataGridViewComboBoxColumn market;
-        private System.Windows.Forms.DataGridViewTextBoxColumn catlist;
-        private System.Windows.Forms.DataGridViewTextBoxColumn SNAP_CURR_DIV;
-        private System.Windows.Forms.DataGridViewTextBoxColumn buyprice;
-        private System.Windows.Forms.DataGridViewTextBoxColumn fallratio;
-        private System.Windows.Forms.DataGridViewTextBoxColumn BW_手动清仓比例;
-        private System.Windows.Forms.DataGridViewTextBoxColumn BD_手动清仓比例;
+        private System.Windows.Forms.DataGridView dgvSymbols;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colCode;
+        private System.Windows.Forms.DataGridViewComboBoxColumn colCat;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colMarket;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colName;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colPrice;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colChange;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colCostPrice;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colWithdraw;
         private System.Windows.Forms.DataGridViewTextBoxColumn 最近60日涨跌;
-        private System.Windows.Forms.DataGridViewTextBoxColumn calendar;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colTrailStopPrice;
         private System.Windows.Forms.DataGridViewTextBoxColumn netPosition;
-        private System.Windows.Forms.DataGridViewTextBoxColumn netPositionCash;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colHighPrice;
         private System.Windows.Forms.DataGridViewTextBoxColumn overnight;
-        private System.Windows.Forms.DataGridViewTextBoxColumn holidayOrNot;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colTime;
         private System.Windows.Forms.DataGridViewTextBoxColumn column15;
         private System.Windows.Forms.DataGridViewTextBoxColumn column16;
         private System.Windows.Forms.DataGridViewTextBoxColumn column17;
         private System.Windows.Forms.DataGridViewTextBoxColumn column18;
         private System.Windows.Forms.DataGridViewTextBoxColumn column19;
-        private System.Windows.Forms.DataGridViewTextBoxColumn column20;
-        private System.Windows.Forms.DataGridViewTextBoxColumn column21;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colDate;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colRemark;
     }
 }

@@ -57,7 +57,7 @@ namespace ReminderTests
                 FormStockWithdraw form = Ui.Open(new FormStockWithdraw(), true);
 
                 Assert.Equal(new[] { "FormAgreementWithdraw" }, dialogs.Texts);
-                Assert.Same(Priv.Get<DataGridView>(form, "sheng_yi_2"), Ui.Grid(form));
+                Assert.Same(Priv.Get<DataGridView>(form, "dgvSymbols"), Ui.Grid(form));
                 Assert.True(Priv.Get<Panel>(form, "panelParmWatch").Visible);
                 Assert.True(Priv.Get<Panel>(form, "panelParmReminder").Visible);
                 Ui.Close(form);
