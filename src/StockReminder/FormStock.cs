@@ -397,11 +397,11 @@ namespace StockReminder
         private System.Windows.Forms.DataGridViewTextBoxColumn colCode;
         private System.Windows.Forms.DataGridViewComboBoxColumn colCat;
         private System.Windows.Forms.DataGridViewTextBoxColumn colMarket;
-        private System.Windows.Forms.DataGridViewTextBoxColumn colData1;
-        private System.Windows.Forms.DataGridViewTextBoxColumn colData2;
-        private System.Windows.Forms.DataGridViewTextBoxColumn colData3;
-        private System.Windows.Forms.DataGridViewTextBoxColumn colSetting1;
-        private System.Windows.Forms.DataGridViewTextBoxColumn colSetting2;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colName;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colPrice;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colChange;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colLow;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colHigh;
         private System.Windows.Forms.DataGridViewTextBoxColumn colData4;
         private System.Windows.Forms.DataGridViewTextBoxColumn colSetting3;
         private System.Windows.Forms.DataGridViewTextBoxColumn colData5;
@@ -409,10 +409,10 @@ namespace StockReminder
         private System.Windows.Forms.DataGridViewTextBoxColumn colData7;
         private System.Windows.Forms.DataGridViewTextBoxColumn colData8;
         private System.Windows.Forms.DataGridViewTextBoxColumn colData9;
-        private System.Windows.Forms.DataGridViewTextBoxColumn colData10;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colTime;
         private System.Windows.Forms.DataGridViewTextBoxColumn colExtra1;
-        private System.Windows.Forms.DataGridViewTextBoxColumn colExtra2;
-        private System.Windows.Forms.DataGridViewTextBoxColumn colSetting4;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colDate;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colRemark;
 
         /// <summary>
         /// Frees designer components, then lets the base form release its own resources.
@@ -443,11 +443,11 @@ namespace StockReminder
             this.colCode = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colCat = new System.Windows.Forms.DataGridViewComboBoxColumn();
             this.colMarket = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.colData1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.colData2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.colData3 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.colSetting1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.colSetting2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colName = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colPrice = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colChange = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colLow = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colHigh = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colData4 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colSetting3 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colData5 = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -455,10 +455,10 @@ namespace StockReminder
             this.colData7 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colData8 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colData9 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.colData10 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colTime = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colExtra1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.colExtra2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.colSetting4 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colDate = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colRemark = new System.Windows.Forms.DataGridViewTextBoxColumn();
             ((System.ComponentModel.ISupportInitialize)(this.dgvSymbols)).BeginInit();
             this.SuspendLayout();
             // 
@@ -473,11 +473,11 @@ namespace StockReminder
             this.colCode,
             this.colCat,
             this.colMarket,
-            this.colData1,
-            this.colData2,
-            this.colData3,
-            this.colSetting1,
-            this.colSetting2,
+            this.colName,
+            this.colPrice,
+            this.colChange,
+            this.colLow,
+            this.colHigh,
             this.colData4,
             this.colSetting3,
             this.colData5,
@@ -485,10 +485,10 @@ namespace StockReminder
             this.colData7,
             this.colData8,
             this.colData9,
-            this.colData10,
+            this.colTime,
             this.colExtra1,
-            this.colExtra2,
-            this.colSetting4});
+            this.colDate,
+            this.colRemark});
             this.dgvSymbols.Location = new System.Drawing.Point(4, 226);
             this.dgvSymbols.Name = StringTable.LookupTable.aHmRHEO1HM(372);
             this.dgvSymbols.Size = new System.Drawing.Size(1044, 264);
@@ -521,39 +521,39 @@ namespace StockReminder
             this.colMarket.Name = StringTable.LookupTable.aHmRHEO1HM(24);
             this.colMarket.Visible = false;
             // 
-            // colData1
+            // colName
             // 
             dataGridViewCellStyle1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(224)))), ((int)(((byte)(224)))));
-            this.colData1.DefaultCellStyle = dataGridViewCellStyle1;
-            this.colData1.HeaderText = StringTable.LookupTable.aHmRHEO1HM(494);
-            this.colData1.Name = StringTable.LookupTable.aHmRHEO1HM(52);
-            this.colData1.ReadOnly = true;
+            this.colName.DefaultCellStyle = dataGridViewCellStyle1;
+            this.colName.HeaderText = StringTable.LookupTable.aHmRHEO1HM(494);
+            this.colName.Name = StringTable.LookupTable.aHmRHEO1HM(52);
+            this.colName.ReadOnly = true;
             // 
-            // colData2
+            // colPrice
             // 
             dataGridViewCellStyle2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(224)))), ((int)(((byte)(224)))));
-            this.colData2.DefaultCellStyle = dataGridViewCellStyle2;
-            this.colData2.HeaderText = StringTable.LookupTable.aHmRHEO1HM(502);
-            this.colData2.Name = StringTable.LookupTable.aHmRHEO1HM(510);
-            this.colData2.ReadOnly = true;
+            this.colPrice.DefaultCellStyle = dataGridViewCellStyle2;
+            this.colPrice.HeaderText = StringTable.LookupTable.aHmRHEO1HM(502);
+            this.colPrice.Name = StringTable.LookupTable.aHmRHEO1HM(510);
+            this.colPrice.ReadOnly = true;
             // 
-            // colData3
+            // colChange
             // 
             dataGridViewCellStyle3.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(224)))), ((int)(((byte)(224)))));
-            this.colData3.DefaultCellStyle = dataGridViewCellStyle3;
-            this.colData3.HeaderText = StringTable.LookupTable.aHmRHEO1HM(530);
-            this.colData3.Name = StringTable.LookupTable.aHmRHEO1HM(538);
-            this.colData3.ReadOnly = true;
+            this.colChange.DefaultCellStyle = dataGridViewCellStyle3;
+            this.colChange.HeaderText = StringTable.LookupTable.aHmRHEO1HM(530);
+            this.colChange.Name = StringTable.LookupTable.aHmRHEO1HM(538);
+            this.colChange.ReadOnly = true;
             // 
-            // colSetting1
+            // colLow
             // 
-            this.colSetting1.HeaderText = StringTable.LookupTable.aHmRHEO1HM(2732);
-            this.colSetting1.Name = StringTable.LookupTable.aHmRHEO1HM(1884);
+            this.colLow.HeaderText = StringTable.LookupTable.aHmRHEO1HM(2732);
+            this.colLow.Name = StringTable.LookupTable.aHmRHEO1HM(1884);
             // 
-            // colSetting2
+            // colHigh
             // 
-            this.colSetting2.HeaderText = StringTable.LookupTable.aHmRHEO1HM(2748);
-            this.colSetting2.Name = StringTable.LookupTable.aHmRHEO1HM(1910);
+            this.colHigh.HeaderText = StringTable.LookupTable.aHmRHEO1HM(2748);
+            this.colHigh.Name = StringTable.LookupTable.aHmRHEO1HM(1910);
             // 
             // colData4
             // 
@@ -608,13 +608,13 @@ namespace StockReminder
             this.colData9.Name = StringTable.LookupTable.aHmRHEO1HM(808);
             this.colData9.ReadOnly = true;
             // 
-            // colData10
+            // colTime
             // 
             dataGridViewCellStyle10.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(224)))), ((int)(((byte)(224)))));
-            this.colData10.DefaultCellStyle = dataGridViewCellStyle10;
-            this.colData10.HeaderText = StringTable.LookupTable.aHmRHEO1HM(822);
-            this.colData10.Name = StringTable.LookupTable.aHmRHEO1HM(834);
-            this.colData10.ReadOnly = true;
+            this.colTime.DefaultCellStyle = dataGridViewCellStyle10;
+            this.colTime.HeaderText = StringTable.LookupTable.aHmRHEO1HM(822);
+            this.colTime.Name = StringTable.LookupTable.aHmRHEO1HM(834);
+            this.colTime.ReadOnly = true;
             // 
             // colExtra1
             // 
@@ -622,16 +622,16 @@ namespace StockReminder
             this.colExtra1.Name = StringTable.LookupTable.aHmRHEO1HM(862);
             this.colExtra1.Visible = false;
             // 
-            // colExtra2
+            // colDate
             // 
-            this.colExtra2.HeaderText = StringTable.LookupTable.aHmRHEO1HM(896);
-            this.colExtra2.Name = StringTable.LookupTable.aHmRHEO1HM(904);
-            this.colExtra2.Visible = false;
+            this.colDate.HeaderText = StringTable.LookupTable.aHmRHEO1HM(896);
+            this.colDate.Name = StringTable.LookupTable.aHmRHEO1HM(904);
+            this.colDate.Visible = false;
             // 
-            // colSetting4
+            // colRemark
             // 
-            this.colSetting4.HeaderText = StringTable.LookupTable.aHmRHEO1HM(916);
-            this.colSetting4.Name = StringTable.LookupTable.aHmRHEO1HM(192);
+            this.colRemark.HeaderText = StringTable.LookupTable.aHmRHEO1HM(916);
+            this.colRemark.Name = StringTable.LookupTable.aHmRHEO1HM(192);
             // 
             // FormStock
             // 
