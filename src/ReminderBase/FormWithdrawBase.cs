@@ -11,7 +11,7 @@ namespace ReminderBase
         private System.Windows.Forms.Label labReminderPrice;
         private System.Windows.Forms.Panel panelParmWatch;
         private System.Windows.Forms.Panel panelParmReminder;
-        // LoadMoreFromFile splits the line on ','.
+        // SaveMore2File joins the fields with it and LoadMoreFromFile splits the line on it.
         private const char spliter_char = ',';
 
         public FormWithdrawBase()
@@ -21,15 +21,12 @@ namespace ReminderBase
 
         public override void SaveMore2File(System.IO.StreamWriter file)
         {
-            bool isRangeCalcOn;
             string strLine;
 
-            isRangeCalcOn = this.chkReminder.Checked;
-            strLine = isRangeCalcOn.ToString();
+            strLine = this.chkReminder.Checked.ToString();
             strLine = strLine + spliter_char + numWithdraw.Value.ToString();
 
-            isRangeCalcOn = this.chkWatch.Checked;
-            strLine = strLine + spliter_char + isRangeCalcOn.ToString();
+            strLine = strLine + spliter_char + this.chkWatch.Checked.ToString();
             strLine = strLine + spliter_char + numReminderPrice.Value.ToString();
 
             file.WriteLine(strLine);
@@ -40,7 +37,7 @@ namespace ReminderBase
             string[] sArray;
 
             string line = objReader.ReadLine();
-            sArray = line.Split(new char[] { ',' });
+            sArray = line.Split(spliter_char);
 
             chkReminder.Checked = bool.Parse(sArray[0]);
 
@@ -60,14 +57,14 @@ namespace ReminderBase
 
             try
             {
-                decimal percentTolerance = this.numReminderPrice.Value * (decimal)0.01;
-                decimal rdp;
+                decimal percentTolerance = this.numReminderPrice.Value * 0.01m;
+                decimal stopLossPrice;
                 string msg;
 
-                rdp = decimal.Parse(row.Cells["col_CostPrice"].Value.ToString())
+                stopLossPrice = decimal.Parse(row.Cells["col_CostPrice"].Value.ToString())
                     * (decimal.One - percentTolerance);
 
-                if (decimal.Parse(row.Cells[StringTable.LookupTable.GetString(510)].Value.ToString()) <= rdp)
+                if (decimal.Parse(row.Cells[StringTable.LookupTable.GetString(510)].Value.ToString()) <= stopLossPrice)
                 {
                     if (row.Cells["col_CostPrice"].Tag == null)
                     {
@@ -105,7 +102,7 @@ namespace ReminderBase
             {
                 decimal withdraw, costPrice, highPrice;
 
-                withdraw = this.numWithdraw.Value * (decimal)0.01;
+                withdraw = this.numWithdraw.Value * 0.01m;
 
                 costPrice = decimal.Parse(e.Cells["col_CostPrice"].Value.ToString());
                 highPrice = decimal.Parse(e.Cells["col_FundsChg"].Value.ToString());
@@ -126,7 +123,7 @@ namespace ReminderBase
         {
             e.Cells[StringTable.LookupTable.GetString(510)].Tag = kind;
 
-            if (decimal.Parse(e.Cells["col_Shl"].Value.ToString()) == (decimal)0.0)
+            if (decimal.Parse(e.Cells["col_Shl"].Value.ToString()) == 0m)
             {
                 if (kind == AlertKind.Below)
                 {
@@ -147,14 +144,14 @@ namespace ReminderBase
             }
         }
 
-        private string AutoCalcAlarmTime(System.Windows.Forms.DataGridViewRow e)
+        private string BuildWithdrawMessage(System.Windows.Forms.DataGridViewRow e)
         {
             string strTips = "";
 
             decimal wdPrice, lastPrice, rangeRatio, upperPrice, lowerPrice;
             AlertKind kind;
 
-            wdPrice = (decimal)0.0;
+            wdPrice = 0m;
 
             // A row whose trailing stop, last price or withdraw cell is empty or not a number is
             // skipped.
@@ -166,7 +163,7 @@ namespace ReminderBase
 
                 if (e.Cells[StringTable.LookupTable.GetString(510)].Tag == null)
                 {
-                    if (decimal.Parse(e.Cells["col_Shl"].Value.ToString()) == (decimal)0.0)
+                    if (decimal.Parse(e.Cells["col_Shl"].Value.ToString()) == 0m)
                     {
                         SetAlertKind(e, AlertKind.Near);
                     }
@@ -183,7 +180,7 @@ namespace ReminderBase
 
             kind = (AlertKind)e.Cells[StringTable.LookupTable.GetString(510)].Tag;
 
-            rangeRatio = numericUpDownRangeRatio.Value * (decimal)0.01;
+            rangeRatio = numericUpDownRangeRatio.Value * 0.01m;
 
             upperPrice = (decimal.One + rangeRatio) * wdPrice;
             lowerPrice = (decimal.One - rangeRatio) * wdPrice;
@@ -193,7 +190,7 @@ namespace ReminderBase
                 if (lastPrice < lowerPrice)
                 {
                     strTips = "Price fell below the withdraw range";
-                    if (rangeRatio > (decimal)0.0)
+                    if (rangeRatio > 0m)
                     {
                         strTips += ", consider selling";
                     }
@@ -220,7 +217,7 @@ namespace ReminderBase
                 else if (lastPrice < lowerPrice)
                 {
                     strTips = "Price fell below the withdraw range";
-                    if (rangeRatio > (decimal)0.0)
+                    if (rangeRatio > 0m)
                     {
                         strTips += ", consider selling";
                     }
@@ -252,10 +249,10 @@ namespace ReminderBase
         protected override void CheckPriceReminder(System.Windows.Forms.DataGridViewRow row)
         {
             CheckLossReminder(row);
-            CalcWithdrawAlarmTime(row);
+            CheckWithdrawReminder(row);
         }
 
-        private void CalcWithdrawAlarmTime(System.Windows.Forms.DataGridViewRow e)
+        private void CheckWithdrawReminder(System.Windows.Forms.DataGridViewRow e)
         {
             string strMsg;
 
@@ -264,7 +261,7 @@ namespace ReminderBase
                 return;
             }
 
-            strMsg = AutoCalcAlarmTime(e);
+            strMsg = BuildWithdrawMessage(e);
 
             if (strMsg.Length > 0)
             {
@@ -274,7 +271,7 @@ namespace ReminderBase
 
         protected void CalcWdPrice(System.Windows.Forms.DataGridViewCellEventArgs e)
         {
-            var screen = this.EntryGrid.Rows[e.RowIndex];
+            var row = this.EntryGrid.Rows[e.RowIndex];
             decimal lastPrice, highPrice, costPrice, withdraw, wdPrice;
 
             if ((e.ColumnIndex != this.EntryGrid.Columns["col_CostPrice"].Index)
@@ -285,21 +282,21 @@ namespace ReminderBase
                 return;
             }
 
-            lastPrice = (decimal)0.0;
+            lastPrice = 0m;
             try
             {
-                lastPrice = decimal.Parse(screen.Cells[StringTable.LookupTable.GetString(510)].Value.ToString());
+                lastPrice = decimal.Parse(row.Cells[StringTable.LookupTable.GetString(510)].Value.ToString());
             }
             catch
             {
             }
 
-            if (lastPrice > (decimal)0.0)
+            if (lastPrice > 0m)
             {
-                highPrice = (decimal)0.0;
+                highPrice = 0m;
                 try
                 {
-                    highPrice = decimal.Parse(screen.Cells["col_FundsChg"].Value.ToString());
+                    highPrice = decimal.Parse(row.Cells["col_FundsChg"].Value.ToString());
                 }
                 catch
                 {
@@ -307,38 +304,38 @@ namespace ReminderBase
 
                 if (lastPrice > highPrice)
                 {
-                    screen.Cells["col_FundsChg"].Value = screen.Cells[StringTable.LookupTable.GetString(510)].Value.ToString();
+                    row.Cells["col_FundsChg"].Value = row.Cells[StringTable.LookupTable.GetString(510)].Value.ToString();
                 }
             }
 
             try
             {
-                highPrice = decimal.Parse(screen.Cells["col_FundsChg"].Value.ToString());
-                costPrice = decimal.Parse(screen.Cells["col_CostPrice"].Value.ToString());
+                highPrice = decimal.Parse(row.Cells["col_FundsChg"].Value.ToString());
+                costPrice = decimal.Parse(row.Cells["col_CostPrice"].Value.ToString());
 
                 if (costPrice > highPrice)
                 {
                     System.Windows.Forms.MessageBox.Show("unexpected S trailing configuration found, may be set wrong position, clear it");
-                    screen.Cells["col_TrailSPrice"].Value = "";
+                    row.Cells["col_TrailSPrice"].Value = "";
                     return;
                 }
 
-                withdraw = decimal.Parse(screen.Cells["col_Shl"].Value.ToString());
+                withdraw = decimal.Parse(row.Cells["col_Shl"].Value.ToString());
 
-                if (withdraw < (decimal)0.0)
+                if (withdraw < 0m)
                 {
                     System.Windows.Forms.MessageBox.Show("negative withdraw percent found, clear it");
-                    screen.Cells["col_TrailSPrice"].Value = "";
+                    row.Cells["col_TrailSPrice"].Value = "";
                     return;
                 }
 
-                wdPrice = highPrice - ((highPrice - costPrice) * withdraw * (decimal)0.01);
+                wdPrice = highPrice - ((highPrice - costPrice) * withdraw * 0.01m);
 
-                screen.Cells["col_TrailSPrice"].Value = wdPrice.ToString("F");
+                row.Cells["col_TrailSPrice"].Value = wdPrice.ToString("F");
             }
             catch
             {
-                screen.Cells["col_TrailSPrice"].Value = "";
+                row.Cells["col_TrailSPrice"].Value = "";
             }
         }
 

@@ -26,7 +26,7 @@ namespace ReminderTests
         {
             row.Cells[Ui.S(510)].Value = last;
             row.Cells[Ui.S(510)].Tag = startKind;
-            return (string)Priv.Call(form, "AutoCalcAlarmTime", row);
+            return (string)Priv.Call(form, "BuildWithdrawMessage", row);
         }
 
         [Fact]
