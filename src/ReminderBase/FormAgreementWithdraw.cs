@@ -13,11 +13,11 @@ namespace ReminderBase
     /// </summary>
     public bool agree;
     private System.ComponentModel.IContainer components;
-    private System.Windows.Forms.CheckBox checkBox1;
+    private System.Windows.Forms.CheckBox checkBoxAgree;
     private System.Windows.Forms.Button btnAgree;
     private System.Windows.Forms.Button btnUnAgree;
-    private System.Windows.Forms.Label label1;
-    private System.Windows.Forms.Label label5;
+    private System.Windows.Forms.Label labelDisclaimer;
+    private System.Windows.Forms.Label labelSource;
     public System.Windows.Forms.CheckBox checkBoxNotShowAgain;
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -37,7 +37,7 @@ namespace ReminderBase
     {
       // Replaces every occurrence of the placeholder text; calling it twice has no effect, since
       // the placeholder is gone after the first call.
-      this.label5.Text = this.label5.Text.Replace(StringTable.LookupTable.Get(2876), src);
+      this.labelSource.Text = this.labelSource.Text.Replace(StringTable.LookupTable.Get(2876), src);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -55,11 +55,11 @@ namespace ReminderBase
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    private void checkBox1_CheckedChanged(object e, EventArgs m)
+    private void checkBoxAgree_CheckedChanged(object e, EventArgs m)
     {
       // The agree button starts disabled and follows this box, so it can be clicked only while the
       // box is ticked.
-      if (!this.checkBox1.Checked)
+      if (!this.checkBoxAgree.Checked)
       {
         this.btnAgree.Enabled = false;
         return;
@@ -78,7 +78,7 @@ namespace ReminderBase
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    private void label1_Click(object e, EventArgs m)
+    private void labelDisclaimer_Click(object e, EventArgs m)
     {
       // Opens a file in the application's base directory, so it depends on the working folder
       // layout, not the current directory.
@@ -99,21 +99,21 @@ namespace ReminderBase
     [MethodImpl(MethodImplOptions.NoInlining)]
     private void InitializeComponent()
     {
-      this.checkBox1 = new System.Windows.Forms.CheckBox();
+      this.checkBoxAgree = new System.Windows.Forms.CheckBox();
       this.btnAgree = new System.Windows.Forms.Button();
       this.btnUnAgree = new System.Windows.Forms.Button();
-      this.label1 = new System.Windows.Forms.Label();
-      this.label5 = new System.Windows.Forms.Label();
+      this.labelDisclaimer = new System.Windows.Forms.Label();
+      this.labelSource = new System.Windows.Forms.Label();
       this.checkBoxNotShowAgain = new System.Windows.Forms.CheckBox();
       this.SuspendLayout();
-      this.checkBox1.AutoSize = true;
-      this.checkBox1.Location = new System.Drawing.Point(27, 84);
-      this.checkBox1.Name = StringTable.LookupTable.Get(2978);
-      this.checkBox1.Size = new System.Drawing.Size(572, 24);
-      this.checkBox1.TabIndex = 14;
-      this.checkBox1.Text = StringTable.LookupTable.Get(3010);
-      this.checkBox1.UseVisualStyleBackColor = true;
-      this.checkBox1.CheckedChanged += new EventHandler(this.checkBox1_CheckedChanged);
+      this.checkBoxAgree.AutoSize = true;
+      this.checkBoxAgree.Location = new System.Drawing.Point(27, 84);
+      this.checkBoxAgree.Name = StringTable.LookupTable.Get(2978);
+      this.checkBoxAgree.Size = new System.Drawing.Size(572, 24);
+      this.checkBoxAgree.TabIndex = 14;
+      this.checkBoxAgree.Text = StringTable.LookupTable.Get(3010);
+      this.checkBoxAgree.UseVisualStyleBackColor = true;
+      this.checkBoxAgree.CheckedChanged += new EventHandler(this.checkBoxAgree_CheckedChanged);
       this.btnAgree.Enabled = false;
       this.btnAgree.Location = new System.Drawing.Point(163, 164);
       this.btnAgree.Name = StringTable.LookupTable.Get(3082);
@@ -129,25 +129,25 @@ namespace ReminderBase
       this.btnUnAgree.Text = StringTable.LookupTable.Get(3144);
       this.btnUnAgree.UseVisualStyleBackColor = true;
       this.btnUnAgree.Click += new EventHandler(this.btnUnAgree_Click);
-      this.label1.AutoSize = true;
-      this.label1.BorderStyle = BorderStyle.FixedSingle;
-      this.label1.FlatStyle = FlatStyle.Popup;
-      this.label1.Font = new System.Drawing.Font(StringTable.LookupTable.Get(3152), 15.75f, FontStyle.Underline, GraphicsUnit.Point, (byte) 134);
-      this.label1.Location = new System.Drawing.Point(184, 40);
-      this.label1.Margin = new Padding(4, 0, 4, 0);
-      this.label1.Name = StringTable.LookupTable.Get(3168);
-      this.label1.Size = new System.Drawing.Size(264, 23);
-      this.label1.TabIndex = 17;
-      this.label1.Text = StringTable.LookupTable.Get(3190);
-      this.label1.Click += new EventHandler(this.label1_Click);
-      this.label5.AutoSize = true;
-      this.label5.Font = new System.Drawing.Font(StringTable.LookupTable.Get(3218), 8.25f, FontStyle.Regular, GraphicsUnit.Point, (byte) 0);
-      this.label5.ForeColor = Color.DarkRed;
-      this.label5.Location = new System.Drawing.Point(48, 120);
-      this.label5.Name = StringTable.LookupTable.Get(3262);
-      this.label5.Size = new System.Drawing.Size(551, 26);
-      this.label5.TabIndex = 18;
-      this.label5.Text = StringTable.LookupTable.Get(3278);
+      this.labelDisclaimer.AutoSize = true;
+      this.labelDisclaimer.BorderStyle = BorderStyle.FixedSingle;
+      this.labelDisclaimer.FlatStyle = FlatStyle.Popup;
+      this.labelDisclaimer.Font = new System.Drawing.Font(StringTable.LookupTable.Get(3152), 15.75f, FontStyle.Underline, GraphicsUnit.Point, (byte) 134);
+      this.labelDisclaimer.Location = new System.Drawing.Point(184, 40);
+      this.labelDisclaimer.Margin = new Padding(4, 0, 4, 0);
+      this.labelDisclaimer.Name = StringTable.LookupTable.Get(3168);
+      this.labelDisclaimer.Size = new System.Drawing.Size(264, 23);
+      this.labelDisclaimer.TabIndex = 17;
+      this.labelDisclaimer.Text = StringTable.LookupTable.Get(3190);
+      this.labelDisclaimer.Click += new EventHandler(this.labelDisclaimer_Click);
+      this.labelSource.AutoSize = true;
+      this.labelSource.Font = new System.Drawing.Font(StringTable.LookupTable.Get(3218), 8.25f, FontStyle.Regular, GraphicsUnit.Point, (byte) 0);
+      this.labelSource.ForeColor = Color.DarkRed;
+      this.labelSource.Location = new System.Drawing.Point(48, 120);
+      this.labelSource.Name = StringTable.LookupTable.Get(3262);
+      this.labelSource.Size = new System.Drawing.Size(551, 26);
+      this.labelSource.TabIndex = 18;
+      this.labelSource.Text = StringTable.LookupTable.Get(3278);
       this.checkBoxNotShowAgain.AutoSize = true;
       this.checkBoxNotShowAgain.Checked = true;
       this.checkBoxNotShowAgain.CheckState = CheckState.Checked;
@@ -162,11 +162,11 @@ namespace ReminderBase
       this.AutoScaleMode = AutoScaleMode.None;
       this.ClientSize = new System.Drawing.Size(681, 234);
       this.Controls.Add(this.checkBoxNotShowAgain);
-      this.Controls.Add(this.label5);
-      this.Controls.Add(this.label1);
+      this.Controls.Add(this.labelSource);
+      this.Controls.Add(this.labelDisclaimer);
       this.Controls.Add(this.btnUnAgree);
       this.Controls.Add(this.btnAgree);
-      this.Controls.Add(this.checkBox1);
+      this.Controls.Add(this.checkBoxAgree);
       this.Font = new System.Drawing.Font(StringTable.LookupTable.Get(3218), 12f, FontStyle.Regular, GraphicsUnit.Point, (byte) 0);
       this.Name = StringTable.LookupTable.Get(3520);
       this.StartPosition = FormStartPosition.CenterScreen;

@@ -25,7 +25,7 @@ namespace ReminderTests
             }
             if (form is FormAgreementWithdraw)
             {
-                Priv.Get<CheckBox>(form, "checkBox1").Checked = true;
+                Priv.Get<CheckBox>(form, "checkBoxAgree").Checked = true;
                 Priv.Get<Button>(form, "btnAgree").PerformClick();
                 return true;
             }
@@ -135,7 +135,7 @@ namespace ReminderTests
                 using (new FirstOnPath(stubs))
                 {
                     Priv.Call(new FormAgreementReminder(), "labelDisclaimer_Click", null, EventArgs.Empty);
-                    Priv.Call(new FormAgreementWithdraw(), "label1_Click", null, EventArgs.Empty);
+                    Priv.Call(new FormAgreementWithdraw(), "labelDisclaimer_Click", null, EventArgs.Empty);
                 }
                 Thread.Sleep(1500);
 

@@ -15,9 +15,9 @@ namespace ReminderTests
         {
             if (!(dialog is FormMinOption))
                 return false;
-            Priv.Get<RadioButton>(dialog, "radioButton1").Checked = true;
-            Priv.Get<CheckBox>(dialog, "checkBox1").Checked = true;
-            Priv.Get<Button>(dialog, "button1").PerformClick();
+            Priv.Get<RadioButton>(dialog, "radioButtonTray").Checked = true;
+            Priv.Get<CheckBox>(dialog, "checkBoxRemember").Checked = true;
+            Priv.Get<Button>(dialog, "buttonOK").PerformClick();
             return true;
         }
 
