@@ -6,7 +6,7 @@ namespace ReminderBase
 {
     public partial class FormMoreTimerReminder : Form
     {
-        List<ClockInfo> data2;
+        List<ClockInfo> clockEntries;
 
         public FormMoreTimerReminder(List<ClockInfo> cinfos)
         {
@@ -15,7 +15,7 @@ namespace ReminderBase
             // and each row's controls follow them.
             CommonInitializeComponent();
 
-            data2 = cinfos;
+            clockEntries = cinfos;
         }
 
         #region 窗体被调用
@@ -26,9 +26,9 @@ namespace ReminderBase
             // Changing that add order or the header count breaks every index lookup here.
             for (int x = 1; x < tableLayoutPanel1.RowCount; x++)
             {
-                if (x <= data2.Count)
+                if (x <= clockEntries.Count)
                 {
-                    ClockInfo cinfo = data2[x - 1];
+                    ClockInfo cinfo = clockEntries[x - 1];
 
                     (tableLayoutPanel1.Controls[x * tableLayoutPanel1.ColumnCount] as CheckBox).Checked = cinfo.enabled;
                     (tableLayoutPanel1.Controls[x * tableLayoutPanel1.ColumnCount + 1] as ComboBox).Text = cinfo.perwhat;
@@ -106,7 +106,7 @@ namespace ReminderBase
                 cinfo.enabled = ck1.Checked;
 
                 ComboBox cb1 = tableLayoutPanel1.Controls[x * tableLayoutPanel1.ColumnCount + 1] as ComboBox;
-                cinfo.perwhat = (string)cb1.Text;
+                cinfo.perwhat = cb1.Text;
                 if (cb1.Text.Length == 0 && ck1.Checked)
                 {
                     MessageBox.Show("已经设置了提醒：" + x + "，但未选择指示物");
@@ -123,7 +123,7 @@ namespace ReminderBase
                 }
                 if (cinfo.perwhat != "持仓股市值")
                 {
-                    cinfo.freq = (string)cb2.Text;
+                    cinfo.freq = cb2.Text;
                 }
 
                 NumericUpDown ud3 = tableLayoutPanel1.Controls[x * tableLayoutPanel1.ColumnCount + 3] as NumericUpDown;
@@ -131,7 +131,7 @@ namespace ReminderBase
                 NumericUpDown ud4 = tableLayoutPanel1.Controls[x * tableLayoutPanel1.ColumnCount + 4] as NumericUpDown;
                 cinfo.minute = (int)ud4.Value;
                 TextBox tb5 = tableLayoutPanel1.Controls[x * tableLayoutPanel1.ColumnCount + 5] as TextBox;
-                cinfo.remark = (string)tb5.Text;
+                cinfo.remark = tb5.Text;
                 if (tb5.Text.Length == 0 && ck1.Checked)
                 {
                     MessageBox.Show("已经设置了提醒：" + x + "，但未填写备注");
@@ -144,10 +144,10 @@ namespace ReminderBase
             // The caller's list object is refilled in place rather than replaced, because the
             // caller holds the same reference. It always ends with twelve entries, disabled rows
             // included.
-            data2.Clear();
+            clockEntries.Clear();
             foreach (ClockInfo info in cinfos)
             {
-                data2.Add(info);
+                clockEntries.Add(info);
             }
             this.Close();
         }

@@ -448,7 +448,7 @@ namespace ReminderBase
             return ((Control)control).Focus();
         }
 
-        internal static void ShowCellHelp(object form, object cellName)
+        internal static void SetCellHelpNumber(object form, object cellName)
         {
             ((FormCellHelp)form).SetCell((string)cellName);
         }

@@ -104,11 +104,11 @@ namespace StockReminder
                 if (combineCode.Length == 0)
                     continue;
 
-                string slot = row.Cells[StringTable.LookupTable.aHmRHEO1HM(360)].Value.ToString().Trim();
-                string info = row.Cells[StringTable.LookupTable.aHmRHEO1HM(14)].Value.ToString().Trim();
-                string price = row.Cells[StringTable.LookupTable.aHmRHEO1HM(24)].Value.ToString().Trim();
+                string code = row.Cells[StringTable.LookupTable.aHmRHEO1HM(360)].Value.ToString().Trim();
+                string cat = row.Cells[StringTable.LookupTable.aHmRHEO1HM(14)].Value.ToString().Trim();
+                string mkt = row.Cells[StringTable.LookupTable.aHmRHEO1HM(24)].Value.ToString().Trim();
 
-                HqInfo hqInfo = new HqInfo(combineCode, slot, info, price, deep);
+                HqInfo hqInfo = new HqInfo(combineCode, code, cat, mkt, deep);
                 // Duplicate rows are skipped only if HqInfo equality says so; a second entry with
                 // the same combined code is still skipped later because queries is keyed by that
                 // code.
