@@ -56,7 +56,7 @@ namespace ReminderBase
         {
             // FormClosing runs for every way of closing, including Cancel and the title-bar close
             // box, so the message appears whenever Agree was not clicked.
-            if (agree == false) { System.Windows.Forms.MessageBox.Show("caonima"); }
+            if (!agree) { System.Windows.Forms.MessageBox.Show("caonima"); }
         }
 
         private void labelDisclaimer_Click(object e, System.EventArgs m)

@@ -98,8 +98,7 @@ namespace ReminderBase
                 TextBox tbPasswd = tbPasswds[i];
                 string hiddenPasswd = AccountObfuscator.Hide(PasswordKey(), tbPasswd.Text);
                 
-                bool ch = chk.Checked;
-                mySet = ch.ToString() + ",";
+                mySet = chk.Checked + ",";
                 mySet = mySet + cb.Text + ",";
                 mySet = mySet + txbh.Text + ",";
                 mySet = mySet + hiddenPasswd + ",";
@@ -133,7 +132,7 @@ namespace ReminderBase
 
                 // A combo cell only takes a value already in its Items; unknown text is skipped
                 // and the cell keeps its default.
-                if (e.Cells[t] is DataGridViewComboBoxCell && ((DataGridViewComboBoxCell)e.Cells[t]).Items.Contains(m[i]) == false)
+                if (e.Cells[t] is DataGridViewComboBoxCell && !((DataGridViewComboBoxCell)e.Cells[t]).Items.Contains(m[i]))
                     continue;
 
                 e.Cells[t].Value = m[i];
@@ -161,7 +160,7 @@ namespace ReminderBase
             string conm = ConfigPath();
             StreamReader strfile;
 
-            if (System.IO.File.Exists(conm) == true) {
+            if (File.Exists(conm)) {
                 strfile = new StreamReader(conm);
 
                 try {

@@ -49,7 +49,7 @@ namespace ReminderBase
         {
             foreach (var pair in values)
             {
-                if ((row.DataGridView.Columns[pair.Key] != null))
+                if (row.DataGridView.Columns[pair.Key] != null)
                 {
                     row.Cells[pair.Key].Value = pair.Value;
                 }
@@ -67,11 +67,11 @@ namespace ReminderBase
             // method.
             var profit = Decimal.Parse(profitText);
             var color = Color.Black;
-            if ((profit > 0.0M))
+            if (profit > 0.0M)
             {
                 color = Color.Red;
             }
-            else if ((profit < 0.0M))
+            else if (profit < 0.0M)
             {
                 color = Color.Green;
             }
@@ -176,7 +176,7 @@ namespace ReminderBase
             priceText = row.Cells[StringTable.LookupTable.GetString(510)].Value.ToString();
             try
             {
-                if ((Decimal.Parse(priceText) > 0.0M))
+                if (Decimal.Parse(priceText) > 0.0M)
                 {
                     return true;
                 }
@@ -224,11 +224,11 @@ namespace ReminderBase
             priceText = row.Cells[StringTable.LookupTable.GetString(622)].Value.ToString();
             if (priceText.Contains(StringTable.LookupTable.GetString(1514)))
             {
-                priceText = priceText.Substring(0, (priceText.Length - 1));
+                priceText = priceText.Substring(0, priceText.Length - 1);
             }
             try
             {
-                if ((Decimal.Parse(priceText) > 0.0M))
+                if (Decimal.Parse(priceText) > 0.0M)
                 {
                     return true;
                 }
@@ -291,7 +291,7 @@ namespace ReminderBase
         private string BuildRowLabel(DataGridViewRow row)
         {
             var label = ParseRowValue(row);
-            if ((label.Length > 0))
+            if (label.Length > 0)
             {
                 label = string.Concat(new string[] { row.Cells[StringTable.LookupTable.GetString(360)].Value.ToString(), row.Cells[StringTable.LookupTable.GetString(52)].Value.ToString(), StringTable.LookupTable.GetString(7240), row.Cells[StringTable.LookupTable.GetString(622)].Value.ToString(), label, StringTable.LookupTable.GetString(7248), row.Cells[StringTable.LookupTable.GetString(834)].Value.ToString() });
                 if (row.Cells[StringTable.LookupTable.GetString(192)].Value != null)

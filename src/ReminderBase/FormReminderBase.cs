@@ -33,8 +33,6 @@ namespace ReminderBase
         bool isInitialized;
         FormMsg messageForm;
 
-        int clockTickCount;
-        int reminderIndex;
         bool rememberMinOption;
         bool minimizeToTaskbar;
         protected Icon ico;
@@ -298,7 +296,6 @@ namespace ReminderBase
         private CheckBox checkBoxAutoRun;
         private Button buttonRun;
         private NumericUpDown intervalInput;
-        private System.Windows.Forms.Timer readTimer;
         private Label labelStatus;
         private Button buttonTestSound;
         private Button buttonChooseSound;
@@ -324,7 +321,6 @@ namespace ReminderBase
         private ComboBox comboBoxCarrier1;
         private TextBox textBoxCell2;
         private TextBox textBoxPasswd3;
-        private TextBox textBoxPasswd4;
         private TextBox textBoxCell3;
         private System.Windows.Forms.Timer reminderTimer;
         private Button buttonMessage;
@@ -349,7 +345,6 @@ namespace ReminderBase
         private NumericUpDown hourInput;
         private Label labelCountdown;
         private System.Windows.Forms.Timer clockTimer;
-        private Button buttonRegister;
         protected Panel panelClock;
         public NumericUpDown numericUpDownRangeRatio;
         private Button buttonMoreReminders;
