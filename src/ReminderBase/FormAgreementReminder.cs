@@ -23,7 +23,7 @@ namespace ReminderBase
             InitializeComponent();
         }
 
-        private void FormAgreementReminder_Load(object e, System.EventArgs m)
+        private void FormAgreementReminder_Load(object sender, System.EventArgs e)
         {
         }
 
@@ -34,32 +34,32 @@ namespace ReminderBase
             this.labelSource.Text = this.labelSource.Text.Replace("{src}", src);
         }
 
-        private void buttonAgree_Click(object e, System.EventArgs m)
+        private void buttonAgree_Click(object sender, System.EventArgs e)
         {
             agree = true;
             this.Close();
         }
 
-        private void buttonCancel_Click(object e, System.EventArgs m)
+        private void buttonCancel_Click(object sender, System.EventArgs e)
         {
             agree = false;
             this.Close();
         }
 
-        private void checkBoxAgree_CheckedChanged(object e, System.EventArgs m)
+        private void checkBoxAgree_CheckedChanged(object sender, System.EventArgs e)
         {
             // The Agree button starts disabled and is enabled only while the box is ticked.
             buttonAgree.Enabled = checkBoxAgree.Checked;
         }
 
-        private void FormAgreementReminder_FormClosing(object e, System.Windows.Forms.FormClosingEventArgs m)
+        private void FormAgreementReminder_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
         {
             // FormClosing runs for every way of closing, including Cancel and the title-bar close
             // box, so the message appears whenever Agree was not clicked.
             if (!agree) { System.Windows.Forms.MessageBox.Show("caonima"); }
         }
 
-        private void labelDisclaimer_Click(object e, System.EventArgs m)
+        private void labelDisclaimer_Click(object sender, System.EventArgs e)
         {
             // The path uses the application's base directory rather than the working directory.
             Process.Start("Notepad.exe", System.AppDomain.CurrentDomain.BaseDirectory + @"werwer.txt");

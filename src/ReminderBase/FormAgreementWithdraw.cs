@@ -28,7 +28,7 @@ namespace ReminderBase
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    private void FormAgreementWithdraw_Load(object e, EventArgs m)
+    private void FormAgreementWithdraw_Load(object sender, EventArgs e)
     {
     }
 
@@ -41,21 +41,21 @@ namespace ReminderBase
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    private void btnAgree_Click(object e, EventArgs m)
+    private void btnAgree_Click(object sender, EventArgs e)
     {
       this.agree = true;
       this.Close();
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    private void btnUnAgree_Click(object e, EventArgs m)
+    private void btnUnAgree_Click(object sender, EventArgs e)
     {
       this.agree = false;
       this.Close();
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    private void checkBoxAgree_CheckedChanged(object e, EventArgs m)
+    private void checkBoxAgree_CheckedChanged(object sender, EventArgs e)
     {
       // The agree button starts disabled and follows this box, so it can be clicked only while the
       // box is ticked.
@@ -68,7 +68,7 @@ namespace ReminderBase
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    private void FormAgreementWithdraw_FormClosing(object e, FormClosingEventArgs m)
+    private void FormAgreementWithdraw_FormClosing(object sender, FormClosingEventArgs e)
     {
       // Runs on every close, including the agree button's own Close call, so agree must be set
       // before Close or the warning shows after agreeing.
@@ -78,7 +78,7 @@ namespace ReminderBase
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    private void labelDisclaimer_Click(object e, EventArgs m)
+    private void labelDisclaimer_Click(object sender, EventArgs e)
     {
       // Opens a file in the application's base directory, so it depends on the working folder
       // layout, not the current directory.

@@ -9,7 +9,7 @@ namespace ReminderBase
     public partial class FormReminderBase : System.Windows.Forms.Form
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void CheckReminders(object e, EventArgs m)
+        void CheckReminders(object sender, EventArgs e)
         {
             // The timer stays off while alarms are checked, so a tick cannot start again before
             // this pass ends; it is turned back on at the end.

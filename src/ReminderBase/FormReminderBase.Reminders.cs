@@ -110,12 +110,12 @@ namespace ReminderBase
 
         private bool ValidateAccounts()
         {
-            for (int e = 0; e < checkBoxes.Count; e++)
+            for (int i = 0; i < checkBoxes.Count; i++)
             {
-                CheckBox cb = checkBoxes[e];
-                ComboBox cbCarrier = cbCarriers[e];
-                TextBox tbCell = tbCells[e];
-                TextBox tbPasswd = tbPasswds[e];
+                CheckBox cb = checkBoxes[i];
+                ComboBox cbCarrier = cbCarriers[i];
+                TextBox tbCell = tbCells[i];
+                TextBox tbPasswd = tbPasswds[i];
                 if (!cb.Checked)
                 {
                     continue;
@@ -148,13 +148,13 @@ namespace ReminderBase
 
         private void SendMailInBackground(string msgBody)
         {
-            for (int e = 0; e < checkBoxes.Count; e++)
+            for (int i = 0; i < checkBoxes.Count; i++)
             {
-                CheckBox cb = checkBoxes[e];
-                ComboBox cbCarrier = cbCarriers[e];
-                TextBox tbCell = tbCells[e];
-                TextBox tbPasswd = tbPasswds[e];
-                Label lbCell = labels[e];
+                CheckBox cb = checkBoxes[i];
+                ComboBox cbCarrier = cbCarriers[i];
+                TextBox tbCell = tbCells[i];
+                TextBox tbPasswd = tbPasswds[i];
+                Label lbCell = labels[i];
 
                 if (!cb.Checked)
                 {
